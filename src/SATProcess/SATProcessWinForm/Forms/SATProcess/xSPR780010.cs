@@ -1,8 +1,8 @@
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using NASA.CONSOFT.Satelites.AuditaNET.Core.BusinessLayer.SATWSProcess;
-using NASA.CONSOFT.WinForms.Common.Classes;
+using LORVAVEX.MINETRA.Satelites.AuditaNET.Core.BusinessLayer.SATWSProcess;
+using LORVAVEX.MINETRA.WinForms.Common.Classes;
 using NASA.PROCNASA.BackgroundTask;
 using NASA.PROCNASA.Controls;
 using NASA.PROCNASA.GLOBAL;
@@ -17,7 +17,7 @@ using System.Windows.Forms;
 
 namespace SATProcessWinForm.Forms.SATWSProcess
 {
-    public class xSPR780010 : NASA.CONSOFT.WinForms.eBookGeneralRibbonForm
+    public class xSPR780010 : LORVAVEX.MINETRA.WinForms.eBookGeneralRibbonForm
     {
         CLS_BackgroundCallBack CallBack;
         CTRL_LoadingSplash loadingSplash;

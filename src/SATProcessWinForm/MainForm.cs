@@ -1,0 +1,42 @@
+using System;
+using System.Windows.Forms;
+
+namespace SATProcessWinForm
+{
+    /// <summary>
+    /// Ventana principal: una entrada por pantalla de primer nivel; cada una abre su formulario.
+    /// </summary>
+    public class MainForm : Form
+    {
+        private readonly ToolStrip screensToolStrip = new ToolStrip { Dock = DockStyle.Left, LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow };
+
+        public MainForm()
+        {
+            Text = "SATProcess";
+            Width = 900;
+            Height = 600;
+            Controls.Add(screensToolStrip);
+
+            AddScreen("Historico de Solicitudes", () => new Forms.SATWSProcess.xSPR780010());
+        }
+
+        private void AddScreen(string caption, Func<Form> createForm)
+        {
+            ToolStripButton button = new ToolStripButton(caption) { Name = caption, TextAlign = System.Drawing.ContentAlignment.MiddleLeft };
+            button.Click += (sender, e) =>
+            {
+                try
+                {
+                    Form form = createForm();
+                    form.Owner = this;
+                    form.Show();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Información", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+            };
+            screensToolStrip.Items.Add(button);
+        }
+    }
+}

@@ -1,0 +1,30 @@
+// Stand-in for DevExpress: settings of text editors; the editor that owns them re-applies them when they change.
+using System;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemTextEdit : RepositoryItem
+    {
+        /// <summary>Raised when a setting the owning editor applies (read-only state, items, data source, ...) changes.</summary>
+        internal event EventHandler Changed;
+
+        public new bool ReadOnly
+        {
+            get { return base.ReadOnly; }
+            set
+            {
+                base.ReadOnly = value;
+                OnChanged();
+            }
+        }
+
+        internal void OnChanged()
+        {
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    {
+    }
+}

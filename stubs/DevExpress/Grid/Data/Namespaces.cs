@@ -1,0 +1,10 @@
+// Stand-in for DevExpress: namespaces the forms import without using any of their types; each needs one type to exist.
+namespace DevExpress.Data.Utils
+{
+    internal static class NamespaceAnchor { }
+}
+
+namespace DevExpress.XtraPivotGrid.Localization
+{
+    internal static class NamespaceAnchor { }
+}
