@@ -11,13 +11,14 @@ namespace SATProcess.Tests
     /// <summary>The tests' database and user: the program's settings pointed at satprocess_test.</summary>
     public static class TestDb
     {
-        public const string ConnectionString = "Server=localhost;Port=5432;Database=satprocess_test;User Id=postgres;Password=postgres";
+        public static readonly string ConnectionString = "Server=localhost;Port=5432;Database=" + (Environment.GetEnvironmentVariable("SATPROCESS_TEST_DATABASE") ?? "satprocess_test") + ";User Id=postgres;Password=postgres";
 
         public static void Reset()
         {
             CONFIG.SystemConnectionString = ConnectionString;
             gUsuario.Iniciales = "TST";
-            SqlHelper.ExecuteNonQuery(ConnectionString, @"TRUNCATE ""Projects"", ""ProjectPermissions"", ""ProjectConfig"", ""SolicitudesUsuario"", ""Solicitudes"" CASCADE");
+            SqlHelper.ExecuteNonQuery(ConnectionString, @"DO $$ BEGIN EXECUTE (SELECT 'TRUNCATE ' || string_agg(format('%I', tablename), ', ') || ' RESTART IDENTITY CASCADE'
+                FROM pg_tables WHERE schemaname = 'public'); END $$");
         }
 
         public static void Execute(string sql, params object[] values)

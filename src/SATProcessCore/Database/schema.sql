@@ -52,3 +52,15 @@ CREATE TABLE IF NOT EXISTS "Solicitudes" (
     "FechaInicial" timestamp,
     "FechaFinal" timestamp
 );
+
+-- Monthly closings per project (central database).
+CREATE TABLE IF NOT EXISTS "GlobalClosings" (
+    "ID" serial PRIMARY KEY,
+    "ProjectID" integer NOT NULL,
+    "ClosedYear" integer NOT NULL,
+    "ClosedMonth" integer NOT NULL,
+    "IsClosed" boolean NOT NULL DEFAULT true,
+    "ClosingDate" timestamp,
+    "ReopeningDate" timestamp,
+    UNIQUE ("ProjectID", "ClosedYear", "ClosedMonth")
+);
