@@ -18,6 +18,7 @@ namespace SATProcessWinForm
             Controls.Add(screensToolStrip);
 
             AddScreen("Historico de Solicitudes", () => new Forms.SATWSProcess.xSPR780010());
+            AddScreen("Configuración de Volumen de Facturación", () => new Forms.Volumenes.xSPC900010());
         }
 
         private void AddScreen(string caption, Func<Form> createForm)

@@ -64,3 +64,27 @@ CREATE TABLE IF NOT EXISTS "GlobalClosings" (
     "ReopeningDate" timestamp,
     UNIQUE ("ProjectID", "ClosedYear", "ClosedMonth")
 );
+
+-- Billing volumes (xSPC900010, xSPC920010): the companies with their daily invoice volume (central database).
+-- TipoPromedio: 1 calculado, 2 configurado.
+CREATE TABLE IF NOT EXISTS "Customers" (
+    "Id" serial PRIMARY KEY,
+    "ProjectId" integer NOT NULL,
+    "Rfc" varchar(13) NOT NULL,
+    "Nombre" varchar(300) NOT NULL DEFAULT '',
+    "PromedioConfiguradoEmitido" double precision NOT NULL DEFAULT 0,
+    "PromedioCalculadoEmitido" double precision NOT NULL DEFAULT 0,
+    "PromedioConfiguradoRecibido" double precision NOT NULL DEFAULT 0,
+    "PromedioCalculadoRecibido" double precision NOT NULL DEFAULT 0,
+    "TipoPromedio" integer NOT NULL DEFAULT 1
+);
+
+-- The CFDIs (invoices) of a project (eBook database), written by the SATProcess Service; read by the billing volumes
+-- (and by the reconciliation and document viewer screens). Issued: RFCEmisorSAT is the company's; received: RFCReceptorSAT.
+CREATE TABLE IF NOT EXISTS "gMaestraSAT" (
+    "NUM_DOC" serial PRIMARY KEY,
+    "UUIDSAT" varchar(36) NOT NULL,
+    "RFCEmisorSAT" varchar(13),
+    "RFCReceptorSAT" varchar(13),
+    "FechaFacturacionSAT" timestamp
+);

@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors;
-using NASA.CONSOFT.WinForms;
+using LORVAVEX.MINETRA.WinForms;
 using SATProcessCore.EntityObjects.Customers;
 using SATProcessWinForm.Clasess.Customers;
 using SATProcessWinForm.Clasess.Helpers.Alerts;
