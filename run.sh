@@ -35,10 +35,10 @@ case "${1:-}" in
         prepare
         runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
         set +e
-        xvfb-run -a mono "$runner" tests/SATProcess.Tests/bin/Debug/net48/SATProcess.Tests.dll -parallel none | tee /tmp/satprocess-tests.log
+        xvfb-run -a mono "$runner" tests/SATProcess.Tests/bin/Debug/net48/SATProcess.Tests.dll -parallel none | tee "${TMPDIR:-/tmp}/satprocess-tests-$$.log"
         status=${PIPESTATUS[0]}
         set -e
-        summary=$(grep -Eo 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' /tmp/satprocess-tests.log | tail -1)
+        summary=$(grep -Eo 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "${TMPDIR:-/tmp}/satprocess-tests-$$.log" | tail -1)
         read -r total errors failed skipped <<<"$(echo "$summary" | grep -Eo '[0-9]+' | tr '\n' ' ')"
         echo "$((total - errors - failed - skipped)) passed, $((failed + errors)) failed, ${skipped:-0} skipped"
         exit "$status"
