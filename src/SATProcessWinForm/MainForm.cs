@@ -18,6 +18,7 @@ namespace SATProcessWinForm
             Controls.Add(screensToolStrip);
 
             AddScreen("Historico de Solicitudes", () => new Forms.SATWSProcess.xSPR780010());
+            AddScreen("Metadatos Históricos", () => new Forms.DownloadCenter.xSPP180010());
         }
 
         private void AddScreen(string caption, Func<Form> createForm)

@@ -26,6 +26,11 @@ namespace SATProcess.Tests
             SqlHelper.ExecuteNonQuery(ConnectionString, sql, values.Select((v, i) => SqlHelper.Parameter("p" + i, v)).ToArray());
         }
 
+        public static System.Data.DataTable Query(string sql, params object[] values)
+        {
+            return SqlHelper.ExecuteDataTable(ConnectionString, sql, values.Select((v, i) => SqlHelper.Parameter("p" + i, v)).ToArray());
+        }
+
         public static void AddProject(int id, string name, params string[] holders)
         {
             Execute(@"INSERT INTO ""Projects"" (""Id"", ""Name"", ""EbookConnectionString"") VALUES (@p0, @p1, @p2)", id, name, ConnectionString);

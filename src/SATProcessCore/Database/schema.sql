@@ -64,3 +64,250 @@ CREATE TABLE IF NOT EXISTS "GlobalClosings" (
     "ReopeningDate" timestamp,
     UNIQUE ("ProjectID", "ClosedYear", "ClosedMonth")
 );
+
+-- Download requests and their monitor (xSPP120010 Solicitud de descarga, xSPP180010 Metadatos Históricos,
+-- xSPP130010 Monitor de descargas, xSPP140010 Empresas, xSPP160010 Bitácora, xANC730010 Solicitud SAT, xSPP150010).
+-- Central database: catalog of document types, their default schedules and the modules each needs.
+CREATE TABLE IF NOT EXISTS "DocumentTypes" (
+    "DocumentKey" varchar(60) PRIMARY KEY,
+    "Name" varchar(200) NOT NULL
+);
+
+-- DefaultPeriodicity: ePeriodicidad (0 UnaVez, 1 Diario, 2 DiasSemana, 3 DiaMes); DefaultMonthRule: eReglasMensuales;
+-- DefaultData: the units of time offered, separated by '|'; DefaultDaysOfWeek: DayOfWeek numbers separated by ','.
+CREATE TABLE IF NOT EXISTS "DefaultDocumentTypeSchedules" (
+    "Id" serial PRIMARY KEY,
+    "DocumentKey" varchar(60) NOT NULL,
+    "DefaultPeriodicity" integer NOT NULL DEFAULT 1,
+    "DefaultData" text,
+    "DefaultExecutionTime" timestamp,
+    "DefaultInterval" integer NOT NULL DEFAULT 0,
+    "DefaultRule" varchar(50),
+    "DefaultUnitOfTime" varchar(50),
+    "DefaultMonthRule" integer NOT NULL DEFAULT 0,
+    "DefaultDaysOfWeek" varchar(50)
+);
+
+CREATE TABLE IF NOT EXISTS "RequiredModules" (
+    "DocumentKey" varchar(60) NOT NULL,
+    "ModuleName" varchar(60) NOT NULL,
+    PRIMARY KEY ("DocumentKey", "ModuleName")
+);
+
+-- Scheduled documents (NUM_DOC) and the companies of each; statuses are eStatus (0 Programado, 1 En proceso,
+-- 2 Finalizado, 3 Error, 4 Abortado), ExecutionType eExecutionType (0 Única, 1 Recurrente, 2 Diaria), ProcessAs eProcessAs.
+CREATE TABLE IF NOT EXISTS "SchedulingDocuments" (
+    "NUM_DOC" serial PRIMARY KEY,
+    "DocumentKey" varchar(60) NOT NULL,
+    "SchedulingKey" varchar(50),
+    "ExecutionDate" timestamp NOT NULL,
+    "ExecutionType" integer NOT NULL DEFAULT 0,
+    "ProcessAs" integer NOT NULL DEFAULT 0,
+    "Automatic" boolean NOT NULL DEFAULT false,
+    "Manual" boolean NOT NULL DEFAULT true,
+    "Status" integer NOT NULL DEFAULT 0,
+    "DownloadStatus" integer NOT NULL DEFAULT 0,
+    "VerificationStatus" integer NOT NULL DEFAULT 0,
+    "Result" text,
+    "Information" text,
+    "StartDate" timestamp,
+    "EndDate" timestamp,
+    "ProgressPorcentage" numeric(5, 2) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS "SchedulingCompanies" (
+    "Id" serial PRIMARY KEY,
+    "SchedulingDocumentId" integer NOT NULL REFERENCES "SchedulingDocuments" ("NUM_DOC") ON DELETE CASCADE,
+    "CompanyId" integer NOT NULL,
+    "Company" varchar(200),
+    "Rfc" varchar(20),
+    "Status" integer NOT NULL DEFAULT 0,
+    "DownloadStatus" integer NOT NULL DEFAULT 0,
+    "VerificationStatus" integer NOT NULL DEFAULT 0,
+    "Information" text,
+    "Result" text,
+    "StartDate" timestamp,
+    "EndDate" timestamp,
+    "ProgressPorcentage" numeric(5, 2) NOT NULL DEFAULT 0
+);
+
+-- The schedule of a recurring document (SchedulingKey) and the range it recalculates at each run.
+CREATE TABLE IF NOT EXISTS "ScheduledTasks" (
+    "SchedulingKey" varchar(50) PRIMARY KEY,
+    "DocumentKey" varchar(60) NOT NULL,
+    "Date" timestamp NOT NULL,
+    "Time" timestamp NOT NULL,
+    "Frequency" integer NOT NULL DEFAULT 1,
+    "Ocurrences" integer NOT NULL DEFAULT 0,
+    "MonitorTime" integer NOT NULL DEFAULT 1,
+    "Retries" integer NOT NULL DEFAULT 0,
+    "RetryTime" integer NOT NULL DEFAULT 1,
+    "Periodicity" integer NOT NULL,
+    "MonthRule" integer NOT NULL DEFAULT 0,
+    "DaysOfWeek" varchar(50),
+    "DaysOfMonth" varchar(100),
+    "DefaultInterval" integer NOT NULL DEFAULT 0,
+    "DefaultRule" varchar(50),
+    "DefaultUnitOfTime" varchar(50),
+    "DefaultVoucherType" varchar(10)
+);
+
+-- What a one-off document downloads: its date range and criterion (0 range of dates, 1 list of UUIDs).
+CREATE TABLE IF NOT EXISTS "DownloadCenterTemplateFields" (
+    "Id" serial PRIMARY KEY,
+    "IdDocumentoProgramado" integer NOT NULL REFERENCES "SchedulingDocuments" ("NUM_DOC") ON DELETE CASCADE,
+    "FechaInicial" timestamp,
+    "FechaFinal" timestamp,
+    "CriterioDescarga" integer NOT NULL DEFAULT 0,
+    "TipoComprobante" varchar(20)
+);
+
+CREATE TABLE IF NOT EXISTS "UUIDToDownload" (
+    "Id" serial PRIMARY KEY,
+    "IdTemplateFields" integer NOT NULL REFERENCES "DownloadCenterTemplateFields" ("Id") ON DELETE CASCADE,
+    "UUID" varchar(50) NOT NULL
+);
+
+-- User requests sent by a scheduled document (the SATProcess Service splits them into SAT requests).
+CREATE SEQUENCE IF NOT EXISTS "SolicitudesUsuario_IdInterno_seq";
+ALTER TABLE "SolicitudesUsuario" ADD COLUMN IF NOT EXISTS "ScheduledDocumentId" integer;
+ALTER TABLE "SolicitudesUsuario" ADD COLUMN IF NOT EXISTS "IsACheck" boolean NOT NULL DEFAULT false;
+ALTER TABLE "SolicitudesUsuario" ADD COLUMN IF NOT EXISTS "Mensaje" text;
+
+-- SAT requests (project database) as the service reports them; EstatusAuditaNET is SolicitudSAT.Status,
+-- TipoComprobante 0 Emitidos, 1 Recibidos.
+ALTER TABLE "Solicitudes" ADD COLUMN IF NOT EXISTS "FechaSolicitud" timestamp;
+ALTER TABLE "Solicitudes" ADD COLUMN IF NOT EXISTS "RFCEmisor" varchar(20);
+ALTER TABLE "Solicitudes" ADD COLUMN IF NOT EXISTS "TipoComprobante" integer NOT NULL DEFAULT 0;
+ALTER TABLE "Solicitudes" ADD COLUMN IF NOT EXISTS "TipoSolicitud" varchar(50);
+ALTER TABLE "Solicitudes" ADD COLUMN IF NOT EXISTS "EstatusAuditaNET" integer NOT NULL DEFAULT 0;
+ALTER TABLE "Solicitudes" ADD COLUMN IF NOT EXISTS "CodEstatus" varchar(20);
+ALTER TABLE "Solicitudes" ADD COLUMN IF NOT EXISTS "Mensaje" text;
+ALTER TABLE "Solicitudes" ADD COLUMN IF NOT EXISTS "DownloadMethod" varchar(50);
+ALTER TABLE "Solicitudes" ADD COLUMN IF NOT EXISTS "DownloadType" varchar(50);
+ALTER TABLE "Solicitudes" ADD COLUMN IF NOT EXISTS "ImportationPercentage" numeric(5, 2) NOT NULL DEFAULT 0;
+ALTER TABLE "Solicitudes" ADD COLUMN IF NOT EXISTS "InvoicesVsMetadataValidation" varchar(50);
+ALTER TABLE "Solicitudes" ADD COLUMN IF NOT EXISTS "DownloadedInvoices" integer NOT NULL DEFAULT 0;
+ALTER TABLE "Solicitudes" ADD COLUMN IF NOT EXISTS "DownloadedMetadata" integer NOT NULL DEFAULT 0;
+
+-- History of each SAT request (central database).
+CREATE TABLE IF NOT EXISTS "ControlSolicitudes" (
+    "Id" serial PRIMARY KEY,
+    "IdSolicitud" varchar(50),
+    "Fecha" timestamp NOT NULL DEFAULT now(),
+    "Resultado" varchar(50),
+    "Estatus" varchar(50),
+    "Accion" varchar(50),
+    "Intentos" integer NOT NULL DEFAULT 1,
+    "Mensaje" text
+);
+
+-- Execution logs the service writes: per scheduled document (central) and per project (eBook database).
+-- LogType 3 is an error.
+CREATE TABLE IF NOT EXISTS "ScheduledDocumentLog" (
+    "Id" serial PRIMARY KEY,
+    "SchedulingDocumentId" integer NOT NULL,
+    "RFC" varchar(20),
+    "Request" varchar(50),
+    "StartDate" timestamp,
+    "EndDate" timestamp,
+    "ErrorMessage" text,
+    "DescriptionStep" text,
+    "NumberAttempt" integer NOT NULL DEFAULT 1,
+    "LogType" integer NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS "LogUUIDs" (
+    "Id" serial PRIMARY KEY,
+    "SchedulingDocumentId" integer NOT NULL,
+    "RFC" varchar(20),
+    "UUID" varchar(50),
+    "ExecutionStartDate" timestamp,
+    "ErrorMessage" text,
+    "DescriptionStep" text,
+    "NumberAttempt" integer NOT NULL DEFAULT 1,
+    "LogType" integer NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS "LogVerificationCancelled" (
+    "Id" serial PRIMARY KEY,
+    "SchedulingDocumentId" integer NOT NULL,
+    "RFC" varchar(20),
+    "ExecutionStartDate" timestamp,
+    "ErrorMessage" text,
+    "DescriptionStep" text,
+    "NumberAttempt" integer NOT NULL DEFAULT 1,
+    "LogType" integer NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS "BitacoraVisores" (
+    "Id" serial PRIMARY KEY,
+    "SchedulingDocumentId" integer NOT NULL,
+    "RFC" varchar(20),
+    "Date" timestamp,
+    "ErrorMessage" text,
+    "DescriptionStep" text,
+    "NumberAttempt" integer NOT NULL DEFAULT 1,
+    "LogType" integer NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS "BitacoraSituacionFiscal" (
+    "Id" serial PRIMARY KEY,
+    "SchedulingDocumentId" integer NOT NULL,
+    "RFC" varchar(20),
+    "Date" timestamp,
+    "ErrorMessage" text,
+    "DescriptionStep" text,
+    "NumberAttempt" integer NOT NULL DEFAULT 1,
+    "LogType" integer NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS "BitacoraOpinionCumplimiento" (
+    "Id" serial PRIMARY KEY,
+    "SchedulingDocumentId" integer NOT NULL,
+    "RFC" varchar(20),
+    "Date" timestamp,
+    "ErrorMessage" text,
+    "DescriptionStep" text,
+    "NumberAttempt" integer NOT NULL DEFAULT 1,
+    "LogType" integer NOT NULL DEFAULT 1
+);
+
+-- When the SATProcess Service last started (central database); retries must fit in the day it started.
+CREATE TABLE IF NOT EXISTS "ServiceSettings" (
+    "Id" serial PRIMARY KEY,
+    "ServiceStartDate" timestamp NOT NULL
+);
+
+-- Project (eBook) database: the company, the modules installed with their licences, and the SAT metadata downloaded.
+CREATE TABLE IF NOT EXISTS "Compania" (
+    "Id" serial PRIMARY KEY,
+    "Rfc" varchar(20) NOT NULL,
+    "RazonSocial" varchar(300),
+    "NombreComercial" varchar(300)
+);
+
+-- SerialKey empty: the module is on trial until ExpirationDate.
+CREATE TABLE IF NOT EXISTS "Satellites" (
+    "ProgramCode" varchar(60) PRIMARY KEY,
+    "SerialKey" varchar(100),
+    "ExpirationDate" timestamp,
+    "LicenseEnabled" boolean NOT NULL DEFAULT false
+);
+
+CREATE TABLE IF NOT EXISTS "gMaestraSAT" (
+    "UUID" varchar(50) PRIMARY KEY,
+    "FechaEmision" timestamp NOT NULL
+);
+
+-- The catalog the program starts with: the documents this console requests, their modules and default schedules.
+INSERT INTO "DocumentTypes" ("DocumentKey", "Name") VALUES ('CD_CFDI', 'CFDI'), ('CD_METADATOS', 'Metadatos')
+    ON CONFLICT DO NOTHING;
+INSERT INTO "RequiredModules" ("DocumentKey", "ModuleName") VALUES ('CD_CFDI', 'AUDITANET'), ('CD_METADATOS', 'AUDITANET')
+    ON CONFLICT DO NOTHING;
+INSERT INTO "DefaultDocumentTypeSchedules" ("Id", "DocumentKey", "DefaultPeriodicity", "DefaultData", "DefaultExecutionTime",
+        "DefaultInterval", "DefaultRule", "DefaultUnitOfTime", "DefaultMonthRule", "DefaultDaysOfWeek")
+    VALUES (1, 'CD_CFDI', 1, 'Día(s)|Semana(s)|Mes(es)', '2000-01-01 02:00', 1, 'Último(s)', 'Día(s)', 0, ''),
+           (2, 'CD_METADATOS', 1, 'Día(s)|Semana(s)|Mes(es)', '2000-01-01 03:00', 1, 'Último(s)', 'Día(s)', 0, '')
+    ON CONFLICT DO NOTHING;
+SELECT setval(pg_get_serial_sequence('"DefaultDocumentTypeSchedules"', 'Id'), GREATEST((SELECT max("Id") FROM "DefaultDocumentTypeSchedules"), 1));

@@ -13,9 +13,9 @@ using LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer.DefaultBooks;
 using LORVAVEX.MINETRA.CoreFoundation.eBook.EntityObjects.DefaultBooks;
 using LORVAVEX.MINETRA.WinForms;
 using LORVAVEX.MINETRA.Satelites.AuditaNET.Core.BusinessLayer.SATWSProcess;
-using LORVAVEX.EVRERA;
-using LORVAVEX.EVRERA.BackgroundTask;
-using LORVAVEX.EVRERA.Controls;
+using NASA.PROCNASA;
+using NASA.PROCNASA.BackgroundTask;
+using NASA.PROCNASA.Controls;
 using SATProcessCore.BusinessLayer.DownloadCenter;
 using SATProcessCore.BusinessLayer.DownloadCenter.Interfaces;
 using SATProcessCore.BusinessLayer.Permissions;
@@ -34,6 +34,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using GLOBAL = NASA.PROCNASA.GLOBAL;
 
 namespace SATProcessWinForm.Forms.DownloadCenter
 {
