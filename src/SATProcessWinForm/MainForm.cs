@@ -19,6 +19,7 @@ namespace SATProcessWinForm
 
             AddScreen("Historico de Solicitudes", () => new Forms.SATWSProcess.xSPR780010());
             AddScreen("Metadatos Históricos", () => new Forms.DownloadCenter.xSPP180010());
+            AddScreen("Monitor de descargas", () => new Forms.DownloadCenter.xSPP130010());
         }
 
         private void AddScreen(string caption, Func<Form> createForm)

@@ -99,9 +99,24 @@ namespace SATProcess.Tests
         }
     }
 
-    /// <summary>Modal message boxes, answered from the test thread while the UI thread waits on them.</summary>
+    /// <summary>Modal dialogs and message boxes, driven from the test thread while the UI thread waits on them.</summary>
     internal static class Dialogs
     {
+        /// <summary>Runs the action that shows a modal form (without waiting for it) and returns the form once shown.</summary>
+        public static T Open<T>(Action show) where T : Form
+        {
+            Ui.Post(show);
+            T form = null;
+            Ui.WaitUntil(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null);
+            return form;
+        }
+
+        /// <summary>Closes whatever a failed test left open besides the main window.</summary>
+        public static void CloseAll()
+        {
+            Ui.Run(() => Application.OpenForms.Cast<Form>().Where(f => f != Ui.MainForm).Reverse().ToList().ForEach(f => f.Close()));
+        }
+
         /// <summary>Waits for a message box, presses the button of the answer and returns its text.</summary>
         public static string Answer(DialogResult answer = DialogResult.OK, int seconds = 30)
         {

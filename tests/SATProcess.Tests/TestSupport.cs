@@ -82,6 +82,12 @@ namespace SATProcess.Tests
             MainForm.Invoke(action);
         }
 
+        /// <summary>Queues the action on the UI thread without waiting (for actions that show a modal dialog).</summary>
+        public static void Post(Action action)
+        {
+            MainForm.BeginInvoke(action);
+        }
+
         /// <summary>Clicks the main window's entry and returns the form it opened.</summary>
         public static TForm OpenFromMainWindow<TForm>(string entry) where TForm : Form
         {

@@ -170,13 +170,14 @@ CREATE TABLE IF NOT EXISTS "UUIDToDownload" (
 
 -- User requests sent by a scheduled document (the SATProcess Service splits them into SAT requests).
 CREATE SEQUENCE IF NOT EXISTS "SolicitudesUsuario_IdInterno_seq";
+ALTER TABLE "SolicitudesUsuario" ADD COLUMN IF NOT EXISTS "NUM_DOC" serial;
 ALTER TABLE "SolicitudesUsuario" ADD COLUMN IF NOT EXISTS "ScheduledDocumentId" integer;
 ALTER TABLE "SolicitudesUsuario" ADD COLUMN IF NOT EXISTS "IsACheck" boolean NOT NULL DEFAULT false;
 ALTER TABLE "SolicitudesUsuario" ADD COLUMN IF NOT EXISTS "Mensaje" text;
 
 -- SAT requests (project database) as the service reports them; EstatusAuditaNET is SolicitudSAT.Status,
 -- TipoComprobante 0 Emitidos, 1 Recibidos.
-ALTER TABLE "Solicitudes" ADD COLUMN IF NOT EXISTS "FechaSolicitud" timestamp;
+ALTER TABLE "Solicitudes" ADD COLUMN IF NOT EXISTS "FechaSolicitud" timestamp NOT NULL DEFAULT now();
 ALTER TABLE "Solicitudes" ADD COLUMN IF NOT EXISTS "RFCEmisor" varchar(20);
 ALTER TABLE "Solicitudes" ADD COLUMN IF NOT EXISTS "TipoComprobante" integer NOT NULL DEFAULT 0;
 ALTER TABLE "Solicitudes" ADD COLUMN IF NOT EXISTS "TipoSolicitud" varchar(50);

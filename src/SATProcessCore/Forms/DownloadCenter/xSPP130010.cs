@@ -7,8 +7,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using LORVAVEX.MINETRA.Satelites.AuditaNET.Core.BusinessLayer.SATWSProcess;
 using LORVAVEX.MINETRA.Satelites.AuditaNET.Core.EntityObjects.SATWSProcess;
 using LORVAVEX.MINETRA.WinForms;
-using LORVAVEX.PROCNASA.BackgroundTask;
-using LORVAVEX.PROCNASA.Controls;
+using NASA.PROCNASA.BackgroundTask;
+using NASA.PROCNASA.Controls;
 using SATProcessCore.BusinessLayer.DownloadCenter;
 using SATProcessCore.BusinessLayer.DownloadCenter.Interfaces;
 using SATProcessCore.BusinessLayer.Permissions;
@@ -124,7 +124,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
         {
             try
             {
-                List<string> arrayEnums = LORVAVEX.PROCNASA.Funciones.GetEnumDescriptions(typeof(eStatus)); //Obtener los enums del sistema.
+                List<string> arrayEnums = NASA.PROCNASA.Funciones.GetEnumDescriptions(typeof(eStatus)); //Obtener los enums del sistema.
 
                 //Se pasan los elementos a los distintos combobox considerados.
                 for (int i = 0; i < arrayEnums.Count(); i++)
@@ -140,7 +140,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                     VerificationStatusImageComboBox.Items.Add(ImageComboBoxItem);
                 }
 
-                arrayEnums = LORVAVEX.PROCNASA.Funciones.GetEnumDescriptions(typeof(eExecutionType));
+                arrayEnums = NASA.PROCNASA.Funciones.GetEnumDescriptions(typeof(eExecutionType));
 
                 for (int i = 0; i < arrayEnums.Count(); i++)
                 {
@@ -416,7 +416,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                 if (!this.IsCentral)
                 {
                     i.CentralConnectionString = this.CentralConnectionString;
-                    i.CompanyId = Convert.ToInt32(LORVAVEX.PROCNASA.GLOBAL.CONFIG.ProjectCode);
+                    i.CompanyId = Convert.ToInt32(NASA.PROCNASA.GLOBAL.CONFIG.ProjectCode);
                 }
 
                 i.ShowDialog();
@@ -943,7 +943,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                     if (ShowDetails)
                     {
                         //Filtramos por empresas autorizadas
-                        ProjectPermission permiso = permission.GetByUserInitials(LORVAVEX.PROCNASA.GLOBAL.gUsuario.Iniciales, "");
+                        ProjectPermission permiso = permission.GetByUserInitials(NASA.PROCNASA.GLOBAL.gUsuario.Iniciales, "");
                         if ((permiso != null) && (permiso.Projects.Any() == true))
                         {
                             List<int> ids = new List<int>();
@@ -1049,12 +1049,12 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                 permission = IsCentral ? CLS_ProjectPermissionFactory_BAL.GetPermissionsInstance() : CLS_ProjectPermissionFactory_BAL.GetPermissionsInstance(eSourceData.CentralABCP);
                 string strValidation = string.Empty;
                 string strVersion = string.Empty;
-                projectPermission = permission.GetByUserInitials(LORVAVEX.PROCNASA.GLOBAL.gUsuario.Iniciales);
+                projectPermission = permission.GetByUserInitials(NASA.PROCNASA.GLOBAL.gUsuario.Iniciales);
                 ProjectConfig project = projectPermission.ProjectConfig;
 
                 if (IsCentral)
                 {
-                    strValidation = Funciones.VerifyConnection(true, true, true, LORVAVEX.PROCNASA.GLOBAL.CONFIG.SystemConnectionString);
+                    strValidation = Funciones.VerifyConnection(true, true, true, NASA.PROCNASA.GLOBAL.CONFIG.SystemConnectionString);
                 }
                 else
                 {
@@ -1068,7 +1068,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                     return;
                 }
 
-                CentralConnectionString = IsCentral ? LORVAVEX.PROCNASA.GLOBAL.CONFIG.SystemConnectionString : projectPermission.ProjectConfig.CentralConnectionString;
+                CentralConnectionString = IsCentral ? NASA.PROCNASA.GLOBAL.CONFIG.SystemConnectionString : projectPermission.ProjectConfig.CentralConnectionString;
 
                 if (IsCentral)
                 {

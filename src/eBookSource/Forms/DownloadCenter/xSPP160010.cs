@@ -25,13 +25,13 @@ using System.Windows.Forms;
 
 namespace SATProcessWinForm.Forms.DownloadCenter
 {
-    public partial class xSPP160010 : NASA.CONSOFT.WinForms.eBookGeneralRibbonForm
+    public partial class xSPP160010 : LORVAVEX.MINETRA.WinForms.eBookGeneralRibbonForm
     {
         #region [:: Declaraciones ::]
 
         CLS_BackgroundCallBack CallBack;
         CTRL_LoadingSplash loadingSplash;
-        NASA.CONSOFT.CoreFoundation.eBook.EntityObjects.CLS_BookInfo BookInfo;
+        LORVAVEX.MINETRA.CoreFoundation.eBook.EntityObjects.CLS_BookInfo BookInfo;
         ISchedulingCompanies SchedulingCompanies;
         IPermissions permission;
         int CriterioDescarga;

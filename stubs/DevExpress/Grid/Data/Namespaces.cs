@@ -8,3 +8,13 @@ namespace DevExpress.XtraPivotGrid.Localization
 {
     internal static class NamespaceAnchor { }
 }
+
+namespace DevExpress.XtraEditors.DXErrorProvider
+{
+    internal static class NamespaceAnchor { }
+}
+
+namespace DevExpress.Utils.Menu
+{
+    internal static class NamespaceAnchor { }
+}

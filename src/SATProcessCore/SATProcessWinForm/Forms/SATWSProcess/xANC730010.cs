@@ -6,7 +6,7 @@ using LORVAVEX.MINETRA.Satelites.AuditaNET.Core.BusinessLayer.SATWSProcess;
 using LORVAVEX.MINETRA.Satelites.AuditaNET.Core.EntityObjects.Enums;
 using LORVAVEX.MINETRA.Satelites.AuditaNET.Core.EntityObjects.SATWSProcess;
 using LORVAVEX.MINETRA.WinForms;
-using LORVAVEX.PROCNASA.GLOBAL;
+using NASA.PROCNASA.GLOBAL;
 using SATProcessCore.BusinessLayer.Permissions;
 using SATProcessCore.BusinessLayer.ProjectConfigMng;
 using SATProcessCore.BusinessLayer.SATWSProcess;
@@ -24,6 +24,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
+using SolicitudSAT = SATProcessCore.EntityObjects.Enums.SolicitudSAT;
 
 namespace SATProcessWinForm.Forms.SATWSProcess
 {
