@@ -14,3 +14,5 @@ namespace NASA.PROCNASA.EntityObjects { }
 namespace NASA.PROCNASA.Tools { }
 namespace SATProcessCore.DataAccessLayer.SATProcess.EntityCollections { }
 namespace SATProcessCore.EntityObjects.DownloadCenters { }
+namespace SATProcessCore.BusinessLayer.DownloadCenter.Calculations { }
+namespace SATProcessCore.EntityObjects.DownloadCenter.Calculations { }

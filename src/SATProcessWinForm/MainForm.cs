@@ -18,6 +18,7 @@ namespace SATProcessWinForm
             Controls.Add(screensToolStrip);
 
             AddScreen("Historico de Solicitudes", () => new Forms.SATWSProcess.xSPR780010());
+            AddScreen("Solicitud de descarga", () => new Forms.DownloadCenter.xSPP120010());
             AddScreen("Metadatos Históricos", () => new Forms.DownloadCenter.xSPP180010());
             AddScreen("Monitor de descargas", () => new Forms.DownloadCenter.xSPP130010());
         }

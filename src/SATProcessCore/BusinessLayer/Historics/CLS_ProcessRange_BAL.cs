@@ -39,7 +39,7 @@ namespace SATProcessCore.BusinessLayer.Historics
         #region Methods
 
         /// <summary>
-        /// Un resultado por proyecto: "[OK]", o los avisos del rango (anterior a lo que conserva el SAT, posterior a hoy,
+        /// Un resultado por proyecto (aunque venga una vez por mes): "[OK]", o los avisos del rango (anterior a lo que conserva el SAT, posterior a hoy,
         /// o encimado con una solicitud de usuario del mismo tipo que aún no termina).
         /// </summary>
         public List<CLS_ProcessRange_Info> IsPossibleByDownloadType(List<Project> projects, CLS_DownloadCenterTemplateFields_Info templateFields, bool isMetadata)
@@ -53,7 +53,7 @@ namespace SATProcessCore.BusinessLayer.Historics
                 DateTime oldest = new DateTime(DateTime.Today.Year - YearsKeptBySAT, 1, 1);
                 DateTime endOfToday = DateTime.Today.AddDays(1).AddSeconds(-1);
 
-                foreach (Project project in projects)
+                foreach (Project project in projects.GroupBy(p => p.Id).Select(g => g.First()))
                 {
                     StringBuilder messages = new StringBuilder();
 
@@ -74,7 +74,7 @@ namespace SATProcessCore.BusinessLayer.Historics
                     foreach (DataRow row in pending.Rows)
                         messages.AppendLine($"La solicitud {row["IdInterno"]} del {row["FechaInicial"]:dd/MM/yyyy} al {row["FechaFinal"]:dd/MM/yyyy} aún está en proceso.");
 
-                    result.Add(new CLS_ProcessRange_Info { ProjectId = project.Id, Message = messages.Length == 0 ? OK : messages.ToString() });
+                    result.Add(new CLS_ProcessRange_Info { ProjectId = project.Id, Message = messages.Length == 0 ? OK : messages.ToString().TrimEnd() });
                 }
 
                 return result;

@@ -18,3 +18,8 @@ namespace DevExpress.Utils.Menu
 {
     internal static class NamespaceAnchor { }
 }
+
+namespace DevExpress.Utils.ToolTip
+{
+    internal static class NamespaceAnchor { }
+}

@@ -41,7 +41,7 @@ namespace DevExpress.Utils
 
     public class ToolTipController : Component
     {
-        private readonly ToolTip toolTip = new ToolTip();
+        private readonly System.Windows.Forms.ToolTip toolTip = new System.Windows.Forms.ToolTip();
         private object shownObject;
         private Control shownOn;
 

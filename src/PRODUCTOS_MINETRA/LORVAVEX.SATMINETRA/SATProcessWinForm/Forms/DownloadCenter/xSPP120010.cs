@@ -12,9 +12,9 @@ using LORVAVEX.MINETRA.CoreFoundation.Chk_Net.BusinessLayer;
 using LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer.DefaultBooks;
 using LORVAVEX.MINETRA.CoreFoundation.eBook.EntityObjects.DefaultBooks;
 using LORVAVEX.MINETRA.WinForms;
-using LORVAVEX.EVRERA;
-using LORVAVEX.EVRERA.BackgroundTask;
-using LORVAVEX.EVRERA.Controls;
+using NASA.PROCNASA;
+using NASA.PROCNASA.BackgroundTask;
+using NASA.PROCNASA.Controls;
 using SATProcessCore.BusinessLayer.Configuration.Service;
 using SATProcessCore.BusinessLayer.DownloadCenter;
 using SATProcessCore.BusinessLayer.DownloadCenter.Calculations;
@@ -43,6 +43,8 @@ using System.Windows.Forms;
 using Compania = LORVAVEX.MINETRA.CoreFoundation.eBook.EntityObjects.DefaultBooks.CLS_CompaniaInfo;
 using ePeriodicidad = ServerZeroCore.Global.Enumeradores.ePeriodicidad;
 using eReglasMensuales = ServerZeroCore.Global.Enumeradores.eReglasMensuales;
+using GLOBAL = NASA.PROCNASA.GLOBAL;
+using Funciones = SATProcessCore.Global.Funciones;
 
 namespace SATProcessWinForm.Forms.DownloadCenter
 {
