@@ -56,7 +56,18 @@ namespace SATProcess.Tests
         {
             xSPP130010 form = Ui.OpenFromMainWindow<xSPP130010>("Monitor de descargas");
             GridView documents = view = Ui.Field<GridView>(form, "DocumentsGridView");
-            Ui.WaitUntil(() => documents.RowCount == 3 && Ui.Field<SimpleButton>(form, "SearchSimpleButton").Enabled);
+            SimpleButton search = Ui.Field<SimpleButton>(form, "SearchSimpleButton");
+            DevExpress.XtraGrid.GridControl grid = Ui.Field<DevExpress.XtraGrid.GridControl>(form, "DocumentsGridControl");
+            Ui.WaitUntil(() => search.Enabled && grid.DataSource != null);
+            // From yesterday, so that the documents of the last hours are in the range at any time of the day.
+            object loaded = Ui.Run(() =>
+            {
+                Ui.Field<DateEdit>(form, "StartDateEdit").EditValue = DateTime.Today.AddDays(-1);
+                search.PerformClick();
+                return grid.DataSource;
+            });
+            Ui.WaitUntil(() => grid.DataSource != loaded && search.Enabled);
+            Assert.Equal(3, Ui.Run(() => documents.RowCount));
             return form;
         }
 
