@@ -50,7 +50,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
         private void xSPP150010_Load(object sender, EventArgs e)
         {
             FormNameBarStaticItem.Caption = Name;
-            DocumentLabelControl.Text = $"Documento {SchedulingDocumentId} ({DocumentKey}), estatus: {Status}";
+            DocumentLabelControl.Text = $"Documento {SchedulingDocumentId} ({DocumentKey}), estatus: {NASA.PROCNASA.Funciones.GetEnumDescriptions(typeof(eStatus))[(int)Status]}";
             ExecutionDateEdit.EditValue = DateTime.Today;
             ExecutionTimeEdit.EditValue = DateTime.Now;
             ResendUserRequestsCheckEdit.Visible = ContainsUserRequests;
