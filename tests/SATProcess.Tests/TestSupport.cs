@@ -26,6 +26,11 @@ namespace SATProcess.Tests
             SqlHelper.ExecuteNonQuery(ConnectionString, sql, values.Select((v, i) => SqlHelper.Parameter("p" + i, v)).ToArray());
         }
 
+        public static System.Data.DataTable Query(string sql, params object[] values)
+        {
+            return SqlHelper.ExecuteDataTable(ConnectionString, sql, values.Select((v, i) => SqlHelper.Parameter("p" + i, v)).ToArray());
+        }
+
         public static void AddProject(int id, string name, params string[] holders)
         {
             Execute(@"INSERT INTO ""Projects"" (""Id"", ""Name"", ""EbookConnectionString"") VALUES (@p0, @p1, @p2)", id, name, ConnectionString);
@@ -75,6 +80,12 @@ namespace SATProcess.Tests
         public static void Run(Action action)
         {
             MainForm.Invoke(action);
+        }
+
+        /// <summary>Queues the action on the UI thread without waiting (for actions that show a modal dialog).</summary>
+        public static void Post(Action action)
+        {
+            MainForm.BeginInvoke(action);
         }
 
         /// <summary>Clicks the main window's entry and returns the form it opened.</summary>

@@ -8,3 +8,18 @@ namespace DevExpress.XtraPivotGrid.Localization
 {
     internal static class NamespaceAnchor { }
 }
+
+namespace DevExpress.XtraEditors.DXErrorProvider
+{
+    internal static class NamespaceAnchor { }
+}
+
+namespace DevExpress.Utils.Menu
+{
+    internal static class NamespaceAnchor { }
+}
+
+namespace DevExpress.Utils.ToolTip
+{
+    internal static class NamespaceAnchor { }
+}
