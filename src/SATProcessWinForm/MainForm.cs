@@ -18,6 +18,8 @@ namespace SATProcessWinForm
             Controls.Add(screensToolStrip);
 
             AddScreen("Historico de Solicitudes", () => new Forms.SATWSProcess.xSPR780010());
+            AddScreen("Análisis de históricos", () => new Forms.Historics.xSPP110010());
+            AddScreen("Incidencias", () => new Forms.Historics.xSPP900010());
         }
 
         private void AddScreen(string caption, Func<Form> createForm)

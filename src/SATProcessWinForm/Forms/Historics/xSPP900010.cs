@@ -10,9 +10,9 @@ using DevExpress.XtraBars;
 using LORVAVEX.MINETRA.Satelites.AuditaNET.Core.BusinessLayer.SATWSProcess;
 using LORVAVEX.MINETRA.WinForms;
 using LORVAVEX.MINETRA.WinForms.Common.Classes;
-using LORVAVEX.EVRERA;
-using LORVAVEX.EVRERA.BackgroundTask;
-using LORVAVEX.EVRERA.Controls;
+using NASA.PROCNASA;
+using NASA.PROCNASA.BackgroundTask;
+using NASA.PROCNASA.Controls;
 using SATProcessCore.BusinessLayer.Historics;
 using SATProcessCore.BusinessLayer.Permissions;
 using SATProcessCore.DataLayer.Permissions;
@@ -21,6 +21,8 @@ using SATProcessCore.EntityObjects.Enums.Historics;
 using SATProcessCore.EntityObjects.Historics;
 using SATProcessCore.EntityObjects.Permissions;
 using SATProcessCore.EntityObjects.SATWSProcess;
+using GLOBAL = NASA.PROCNASA.GLOBAL;
+using SolicitudSAT = SATProcessCore.EntityObjects.Enums.SolicitudSAT;
 
 namespace SATProcessWinForm.Forms.Historics
 {
