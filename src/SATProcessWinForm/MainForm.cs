@@ -20,6 +20,7 @@ namespace SATProcessWinForm
             AddScreen("Historico de Solicitudes", () => new Forms.SATWSProcess.xSPR780010());
             AddScreen("Análisis de históricos", () => new Forms.Historics.xSPP110010());
             AddScreen("Incidencias", () => new Forms.Historics.xSPP900010());
+            AddScreen("Visor de documentos", () => new Forms.Blobs.xSPP190010());
         }
 
         private void AddScreen(string caption, Func<Form> createForm)

@@ -179,3 +179,9 @@ ALTER TABLE "CuadresDiarios" ADD COLUMN IF NOT EXISTS "RecibidasCFDI" integer;
 CREATE TABLE IF NOT EXISTS "Compania" ("Id" serial PRIMARY KEY);
 ALTER TABLE "Compania" ADD COLUMN IF NOT EXISTS "RazonSocial" varchar(300);
 ALTER TABLE "Compania" ADD COLUMN IF NOT EXISTS "NombreComercial" varchar(300);
+
+-- Document viewer (xSPP190010): the CFDIs of the project database already copied to the blob container.
+CREATE TABLE IF NOT EXISTS "DocumentsToImportInBlobStorage" (
+    "UUID" varchar(40) PRIMARY KEY,
+    "SentDate" timestamp NOT NULL DEFAULT now()
+);

@@ -2,7 +2,7 @@ using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
-using NASA.CONSOFT.WinForms;
+using LORVAVEX.MINETRA.WinForms;
 using NASA.PROCNASA.BackgroundTask;
 using NASA.PROCNASA.Controls;
 using NASA.PROCNASA.GLOBAL;
