@@ -22,10 +22,11 @@ prepare() {
     pg_ctlcluster "$version" main status >/dev/null 2>&1 || pg_ctlcluster "$version" main start
     for _ in $(seq 1 30); do pg_isready -q -h localhost && break; sleep 1; done
     su postgres -c "psql -q -c \"ALTER USER postgres PASSWORD 'postgres'\"" >/dev/null
-    for db in satprocess satprocess_test; do
-        su postgres -c "psql -tAc \"SELECT 1 FROM pg_database WHERE datname='$db'\"" | grep -q 1 \
-            || su postgres -c "createdb $db"
-    done
+    su postgres -c "psql -tAc \"SELECT 1 FROM pg_database WHERE datname='satprocess'\"" | grep -q 1 \
+        || su postgres -c "createdb satprocess"
+    # The tests' database is made anew each run, so its tables are those of the current schema.
+    local testdb=${SATPROCESS_TEST_DATABASE:-satprocess_test}
+    su postgres -c "dropdb --if-exists --force $testdb && createdb $testdb"
 
     dotnet build SATProcess.sln -nologo -v quiet
 }

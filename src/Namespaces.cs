@@ -16,3 +16,5 @@ namespace SATProcessCore.DataAccessLayer.SATProcess.EntityCollections { }
 namespace SATProcessCore.EntityObjects.DownloadCenters { }
 namespace SATProcessCore.BusinessLayer.DownloadCenter.Calculations { }
 namespace SATProcessCore.EntityObjects.DownloadCenter.Calculations { }
+// Namespaces that first-commit files import but that hold nothing of this program.
+namespace LORVAVEX.MINETRA.WinForms.Controls { }

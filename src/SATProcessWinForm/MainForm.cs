@@ -22,6 +22,9 @@ namespace SATProcessWinForm
             AddScreen("Solicitud de descarga", () => new Forms.DownloadCenter.xSPP120010());
             AddScreen("Metadatos Históricos", () => new Forms.DownloadCenter.xSPP180010());
             AddScreen("Monitor de descargas", () => new Forms.DownloadCenter.xSPP130010());
+            AddScreen("Análisis de históricos", () => new Forms.Historics.xSPP110010());
+            AddScreen("Incidencias", () => new Forms.Historics.xSPP900010());
+            AddScreen("Visor de documentos", () => new Forms.Blobs.xSPP190010());
         }
 
         private void AddScreen(string caption, Func<Form> createForm)
