@@ -19,7 +19,9 @@ namespace SATProcessWinForm
 
             AddScreen("Historico de Solicitudes", () => new Forms.SATWSProcess.xSPR780010());
             AddScreen("Configuración de Volumen de Facturación", () => new Forms.Volumenes.xSPC900010());
+            AddScreen("Solicitud de descarga", () => new Forms.DownloadCenter.xSPP120010());
             AddScreen("Metadatos Históricos", () => new Forms.DownloadCenter.xSPP180010());
+            AddScreen("Monitor de descargas", () => new Forms.DownloadCenter.xSPP130010());
         }
 
         private void AddScreen(string caption, Func<Form> createForm)
