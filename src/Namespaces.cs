@@ -5,7 +5,6 @@ namespace LORVAVEX.MINETRA.Satelites.AuditaNET.Core.EntityObjects.Enums { }
 namespace SATProcessCore.BusinessLayer.ProjectConfigMng { }
 namespace SATProcessCore.DataLayer.ProjectConfig { }
 namespace SATProcessCore.EntityObjects.Core.Enums { }
-namespace SATProcessCore.EntityObjects.SATWSProcess { }
 namespace SATProcessCore.EntityObjects.Util { }
 namespace SATProcessWinForm.Forms.Cliente.DInfoPortal { }
 namespace SATProcessCore.BusinessLayer.DownloadCenter.DocumentsTypes { }

@@ -28,7 +28,8 @@ CREATE TABLE IF NOT EXISTS "ProjectConfig" (
 );
 
 -- User download requests and the SAT requests they are split into.
--- Estatus: 0 Pendiente, 1 Procesando, 2 Completada, 3 Detenida, 4 Fallida, 5 Reagendar.
+-- Estatus (the values of the first-commit lists of xANC710010/xSPR790010): 0 Procesando, 1 Detenido, 2 Completado,
+-- 3 En espera, 4 En espera de recursos disponibles, 5 Reagendada, 6 Esperando metadatos; 7 Fallida.
 -- TipoComprobante: 0 Emitidos, 1 Recibidos. TipoEjecucion: 0 Diaria, 1 Semanal, 2 Mensual.
 -- ModoEnvio: 0 DescargarXML, 1 Verificar, 2 SolicitarVerificar, 3 NoAutomatico.
 CREATE TABLE IF NOT EXISTS "SolicitudesUsuario" (
@@ -336,3 +337,25 @@ INSERT INTO "DefaultDocumentTypeSchedules" ("Id", "DocumentKey", "DefaultPeriodi
            (2, 'CD_METADATOS', 1, 'Día(s)|Semana(s)|Mes(es)', '2000-01-01 03:00', 1, 'Último(s)', 'Día(s)', 0, '')
     ON CONFLICT DO NOTHING;
 SELECT setval(pg_get_serial_sequence('"DefaultDocumentTypeSchedules"', 'Id'), GREATEST((SELECT max("Id") FROM "DefaultDocumentTypeSchedules"), 1));
+
+-- SAT user-request console (xANC710010 Solicitudes de descargas and its dialogs xANC720010, xANC700011, xANC750010,
+-- xSPP800010), xSPR790010 Solicitudes de Usuario por Fecha, xSPR100010 Calendario, xANC510011 Avance de Descarga.
+-- SolicitudesUsuario: TotalComprobantes (-1 while unknown) and PorcentajeDescarga are reported by the service;
+-- IdRepaso is the repaso a request was made for.
+ALTER TABLE "SolicitudesUsuario" ADD COLUMN IF NOT EXISTS "TotalComprobantes" integer NOT NULL DEFAULT -1;
+ALTER TABLE "SolicitudesUsuario" ADD COLUMN IF NOT EXISTS "PorcentajeDescarga" integer NOT NULL DEFAULT 0;
+ALTER TABLE "SolicitudesUsuario" ADD COLUMN IF NOT EXISTS "IdRepaso" integer NOT NULL DEFAULT 0;
+
+-- Repasos (central database): TipoRepaso 0 Semanal, 1 Mensual, 2 Por rango de fechas; EstatusSolicitud as above.
+CREATE TABLE IF NOT EXISTS "Repasos" (
+    "ID" serial PRIMARY KEY,
+    "IdProject" integer NOT NULL,
+    "TipoRepaso" integer NOT NULL DEFAULT 0,
+    "FechaInicial" timestamp NOT NULL,
+    "FechaFinal" timestamp NOT NULL,
+    "EstatusSolicitud" integer NOT NULL DEFAULT 0
+);
+
+-- SAT metadata of a project (eBook database): issuer and receiver, to compare each day with the CFDIs (gMaestraSAT).
+ALTER TABLE "MetadatosSAT" ADD COLUMN IF NOT EXISTS "RfcEmisor" varchar(13);
+ALTER TABLE "MetadatosSAT" ADD COLUMN IF NOT EXISTS "RfcReceptor" varchar(13);

@@ -68,6 +68,19 @@ namespace SATProcessCore.BusinessLayer.SATWSProcess
             }
         }
 
+        /// <summary>Las solicitudes SAT de la solicitud de usuario (IdInterno), en la base de esta instancia.</summary>
+        public List<CLS_SolicitudInfo> GetCantidadSolicitudes(string idInterno)
+        {
+            try
+            {
+                return Select(connectionString, @"WHERE ""IdInterno"" = @id ORDER BY ""FechaInicial"", ""Id""", SqlHelper.Parameter("id", idInterno));
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("GetCantidadSolicitudes: " + ex.Message);
+            }
+        }
+
         /// <summary>La solicitud SAT con ese id (el que asigna el SAT); null si no existe.</summary>
         public CLS_SolicitudInfo GetByIdGenerico(string idSolicitud)
         {

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress: the wait form is a small top-most window with a caption and a description, shown while the
-// caller works on the UI thread (it is refreshed on every change because the message loop is busy meanwhile).
+// caller works on the UI thread (it is refreshed on every change because the message loop is busy meanwhile); when the
+// type given is a WaitForm, that form is shown and given the caption and description.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -32,6 +33,13 @@ namespace DevExpress.XtraSplashScreen
         public void ShowWaitForm()
         {
             if (waitForm != null) return;
+            if (typeof(XtraWaitForm.WaitForm).IsAssignableFrom(splashFormType))
+            {
+                waitForm = (Form)Activator.CreateInstance(splashFormType);
+                waitForm.Show();
+                waitForm.Refresh();
+                return;
+            }
             captionLabel = new Label { Dock = DockStyle.Top, Height = 24, Text = "Please Wait", Font = new Font(Control.DefaultFont, FontStyle.Bold) };
             descriptionLabel = new Label { Dock = DockStyle.Fill, Text = "Loading..." };
             waitForm = new Form
@@ -52,16 +60,16 @@ namespace DevExpress.XtraSplashScreen
 
         public void SetWaitFormCaption(string caption)
         {
-            if (captionLabel == null) return;
-            captionLabel.Text = caption;
-            waitForm.Refresh();
+            (waitForm as XtraWaitForm.WaitForm)?.SetCaption(caption);
+            if (captionLabel != null) captionLabel.Text = caption;
+            waitForm?.Refresh();
         }
 
         public void SetWaitFormDescription(string description)
         {
-            if (descriptionLabel == null) return;
-            descriptionLabel.Text = description;
-            waitForm.Refresh();
+            (waitForm as XtraWaitForm.WaitForm)?.SetDescription(description);
+            if (descriptionLabel != null) descriptionLabel.Text = description;
+            waitForm?.Refresh();
         }
 
         public void CloseWaitForm()
