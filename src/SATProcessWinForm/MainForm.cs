@@ -22,6 +22,7 @@ namespace SATProcessWinForm
             AddScreen("Solicitud de descarga", () => new Forms.DownloadCenter.xSPP120010());
             AddScreen("Metadatos Históricos", () => new Forms.DownloadCenter.xSPP180010());
             AddScreen("Monitor de descargas", () => new Forms.DownloadCenter.xSPP130010());
+            AddScreen("Solicitudes de descargas", () => new Forms.SATWSProcess.xANC710010());
             AddScreen("Calendario", () => new Forms.xSPR100010());
         }
 

@@ -5,6 +5,7 @@ using SATProcessWinForm.Controls;
 using SATProcessWinForm.Forms;
 using SATProcessWinForm.Forms.SATWSProcess;
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -146,7 +147,7 @@ namespace SATProcess.Tests
         }
     }
 
-    /// <summary>User requests in the test database.</summary>
+    /// <summary>User requests in the test database and the state of the SATProcess Service (the stand-in's state file).</summary>
     internal static class Requests
     {
         private static readonly string[] projects = { "", "Acme", "Beta", "Ajena" };
@@ -157,6 +158,23 @@ namespace SATProcess.Tests
                                  ""TipoSolicitud"", ""Estatus"", ""ModoEnvio"", ""IdRepaso"", ""IsACheck"")
                              VALUES (@p0, @p1, @p2, @p3, '2025-03-01', '2025-03-31 23:59:59', @p4, 'CFDI', @p5, @p6, @p7, @p8)",
                 id, project, projects[project], date ?? DateTime.Now, voucher, status, mode, repaso, check);
+        }
+
+        /// <summary>Sets the service's state ("Running", "Stopped"; null: not installed).</summary>
+        public static void Service(string state)
+        {
+            ServiceControl.ServiceController.StateFolder = Path.Combine(Path.GetTempPath(), "satprocess-tests-services");
+            Directory.CreateDirectory(ServiceControl.ServiceController.StateFolder);
+            string file = Path.Combine(ServiceControl.ServiceController.StateFolder, "SATProcess Service.state");
+            if (state == null)
+                File.Delete(file);
+            else
+                File.WriteAllText(file, state);
+        }
+
+        public static string Service()
+        {
+            return File.ReadAllText(Path.Combine(ServiceControl.ServiceController.StateFolder, "SATProcess Service.state")).Trim();
         }
     }
 }

@@ -1,11 +1,9 @@
-// Stand-in for DevExpress: small DevExpress.Utils types (shortcut, text locations, search side, serializable appearance).
+// Stand-in for DevExpress: small DevExpress.Utils types (shortcut, text locations, serializable appearance).
 using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
     public enum Locations { Default, Left, Top, Right, Bottom }
-
-    public enum FindBy { Both, Emisor, Receptor }
 
     public class KeyShortcut
     {

@@ -13,9 +13,10 @@ using LORVAVEX.MINETRA.WinForms;
 using LORVAVEX.MINETRA.WinForms.Common;
 
 // Archivos de LORVAVEX PROCNASA
-using LORVAVEX.PROCNASA;
-using LORVAVEX.PROCNASA.Controls;
-using LORVAVEX.PROCNASA.BackgroundTask;
+using NASA.PROCNASA;
+using NASA.PROCNASA.Controls;
+using NASA.PROCNASA.BackgroundTask;
+using GLOBAL = NASA.PROCNASA.GLOBAL;
 
 // Archivos de DevExpress
 using DevExpress.XtraEditors;
