@@ -24,6 +24,7 @@ namespace SATProcessWinForm
             AddScreen("Monitor de descargas", () => new Forms.DownloadCenter.xSPP130010());
             AddScreen("Solicitudes de descargas", () => new Forms.SATWSProcess.xANC710010());
             AddScreen("Calendario", () => new Forms.xSPR100010());
+            AddScreen("Asistente de configuración del servicio", () => new Forms.Asistente.xSPC500012());
         }
 
         private void AddScreen(string caption, Func<Form> createForm)

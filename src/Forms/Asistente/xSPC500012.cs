@@ -1,7 +1,7 @@
 using DevExpress.XtraWizard;
-using NASA.CONSOFT.CoreFoundation.Chk_Net.BusinessLayer;
-using NASA.CONSOFT.CoreFoundation.CHK_NET.EntityObjects;
-using NASA.CONSOFT.WinForms;
+using LORVAVEX.MINETRA.CoreFoundation.Chk_Net.BusinessLayer;
+using LORVAVEX.MINETRA.CoreFoundation.CHK_NET.EntityObjects;
+using LORVAVEX.MINETRA.WinForms;
 using NASA.PROCNASA.GLOBAL;
 using SATProcessCore.BusinessLayer;
 using SATProcessCore.BusinessLayer.DownloadCenter;
@@ -21,6 +21,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using CLS_GeneralConfig_Info = SATProcessCore.EntityObjects.CLS_GeneralConfig_Info;
 
 namespace SATProcessWinForm.Forms.Asistente
 {

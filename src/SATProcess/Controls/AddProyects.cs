@@ -4,12 +4,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using LORVAVEX.PROCNASA;
-using LORVAVEX.PROCNASA.BackgroundTask;
+using NASA.PROCNASA;
+using NASA.PROCNASA.BackgroundTask;
 using LORVAVEX.MINETRA.CoreFoundation.CHK_NET.EntityObjects;
 using LORVAVEX.MINETRA.CoreFoundation.CHK_NET;
-using LORVAVEX.PROCNASA.Controls;
-using LORVAVEX.PROCNASA.DataAccess;
+using NASA.PROCNASA.Controls;
+using NASA.PROCNASA.DataAccess;
 using LORVAVEX.MINETRA.CoreFoundation.Chk_Net.BusinessLayer;
 using SATProcessWinForm.Forms.Permisos;
 using DevExpress.XtraEditors;
@@ -24,6 +24,7 @@ using SATProcessCore.BusinessLayer;
 using SATProcessCore.SATProcessWS;
 using SATProcessCore.Properties;
 using SATProcessCore.BusinessLayer.Configuration.AutomaticDownloadParams;
+using GLOBAL = NASA.PROCNASA.GLOBAL;
 
 namespace SATProcessWinForm.Controls
 {
@@ -230,7 +231,7 @@ namespace SATProcessWinForm.Controls
                 CLS_ProjectInfo info = projectBl.GetProjectFromSys(project.Id);
                 if (info != null)
                 {
-                    string centralConnectionString = LORVAVEX.PROCNASA.DataAccess.SqlHelper.BuildSQLConnectionString(info.EbookServer, info.EbookUser, info.EbookPassword, info.EbookDatabase);
+                    string centralConnectionString = NASA.PROCNASA.DataAccess.SqlHelper.BuildSQLConnectionString(info.EbookServer, info.EbookUser, info.EbookPassword, info.EbookDatabase);
                     var wsProject = wsProjects?.Find(x => x.ProjectId == project.Id);
                     if (wsProject == null)
                     {

@@ -359,3 +359,28 @@ CREATE TABLE IF NOT EXISTS "Repasos" (
 -- SAT metadata of a project (eBook database): issuer and receiver, to compare each day with the CFDIs (gMaestraSAT).
 ALTER TABLE "MetadatosSAT" ADD COLUMN IF NOT EXISTS "RfcEmisor" varchar(13);
 ALTER TABLE "MetadatosSAT" ADD COLUMN IF NOT EXISTS "RfcReceptor" varchar(13);
+
+-- Service configuration wizard (xSPC500012 with AddProyects, DocumentDownload, xSPP170010, xSPC100010, xSPC800010).
+-- A default schedule: active or not, its name (the document type's when empty), days of the month (',' separated) and,
+-- once saved as a recurring document, the key of that schedule (ScheduledTasks.SchedulingKey).
+ALTER TABLE "DefaultDocumentTypeSchedules" ADD COLUMN IF NOT EXISTS "Status" boolean NOT NULL DEFAULT true;
+ALTER TABLE "DefaultDocumentTypeSchedules" ADD COLUMN IF NOT EXISTS "Name" varchar(200);
+ALTER TABLE "DefaultDocumentTypeSchedules" ADD COLUMN IF NOT EXISTS "DefaultDaysOfMonth" varchar(100);
+ALTER TABLE "DefaultDocumentTypeSchedules" ADD COLUMN IF NOT EXISTS "SchedulingKey" varchar(50);
+ALTER TABLE "DefaultDocumentTypeSchedules" ADD COLUMN IF NOT EXISTS "DefaultVoucherType" varchar(10);
+
+-- The download parameters SATProcessWS assigns to this installation (central database).
+CREATE TABLE IF NOT EXISTS "AutomaticDownloadParams" (
+    "Id" serial PRIMARY KEY,
+    "LimiteCfdi" integer NOT NULL,
+    "LimiteSolicitud" integer NOT NULL,
+    "TotalDivisiones" integer NOT NULL
+);
+
+-- Project (eBook) database: where the project's documents are downloaded.
+CREATE TABLE IF NOT EXISTS "GeneralConfig" (
+    "Id" serial PRIMARY KEY,
+    "FolderFacturasEmitidas" text,
+    "FolderFacturasRecibidas" text,
+    "DownloadZipPath" text
+);

@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors;
-using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer.DefaultBooks;
+using LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer.DefaultBooks;
 using NASA.PROCNASA.BackgroundTask;
 using SATProcessCore.BusinessLayer.Configuration.Service;
 using SATProcessCore.BusinessLayer.DownloadCenter;
@@ -19,7 +19,7 @@ using System.Windows.Forms;
 
 namespace SATProcessWinForm.Forms.DownloadCenter
 {
-    public partial class xSPP170010 : NASA.CONSOFT.WinForms.eBookGeneralRibbonForm
+    public partial class xSPP170010 : LORVAVEX.MINETRA.WinForms.eBookGeneralRibbonForm
     {
         #region Variables de clase
         CLS_BackgroundCallBack CallBack;
@@ -533,7 +533,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                 if (productsRequired != null && productsRequired.Count > 0)
                 {
                     //Obtenemos la lista de productos instalados
-                    var siteSatellites = new NASA.CONSOFT.CoreFoundation.Chk_Net.BusinessLayer.CLS_SatelliteBAL().GetSatellites(ProjectInfo.EbookConnectionString);
+                    var siteSatellites = new LORVAVEX.MINETRA.CoreFoundation.Chk_Net.BusinessLayer.CLS_SatelliteBAL().GetSatellites(ProjectInfo.EbookConnectionString);
 
                     if (siteSatellites == null || siteSatellites.Count <= 0)
                     {
@@ -589,7 +589,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
             }
         }
 
-        public bool VerifyProductLicense(NASA.CONSOFT.CoreFoundation.CHK_NET.EntityObjects.CLS_SatelliteInfo satellite_info)
+        public bool VerifyProductLicense(LORVAVEX.MINETRA.CoreFoundation.CHK_NET.EntityObjects.CLS_SatelliteInfo satellite_info)
         {
             //Por Default la licencia siempre es falsa
             if (string.IsNullOrWhiteSpace(satellite_info.ProgramCode))
@@ -613,7 +613,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
             //Si el serial key no esta vacío, se asume que el software se activo con un Serial Key, en ese caso debemos
             //validar la licencia.
             //Acceder al servicio para validar la expiración de la licencia.
-            NASA.CONSOFT.CoreFoundation.Chk_Net.BusinessLayer.CLS_LicenseServiceProxy licenseValidator = new NASA.CONSOFT.CoreFoundation.Chk_Net.BusinessLayer.CLS_LicenseServiceProxy();
+            LORVAVEX.MINETRA.CoreFoundation.Chk_Net.BusinessLayer.CLS_LicenseServiceProxy licenseValidator = new LORVAVEX.MINETRA.CoreFoundation.Chk_Net.BusinessLayer.CLS_LicenseServiceProxy();
             //Solo continuar si podemos acceder al servicio de Licencias.
             licenseValidator.LicenseServiceActive();
 

@@ -75,14 +75,14 @@ namespace SATProcessCore.BusinessLayer.DownloadCenter
         }
 
         /// <summary>
-        /// Guarda un documento recurrente: su programación (bajo una clave nueva) y su primera ejecución, la primera fecha
-        /// que cumple la periodicidad desde hoy o desde la fecha de la tarea.
+        /// Guarda un documento recurrente: su programación (bajo la clave de los valores o, sin ella, una nueva) y su
+        /// primera ejecución, la primera fecha que cumple la periodicidad desde hoy o desde la fecha de la tarea.
         /// </summary>
         public void SaveSchedulingDocumentRecurrente(CLS_SchedulingDocument_Info document, CLS_ScheduledTask_Info task, CLS_RecalculatedValuesScheduledDocuments_Info values)
         {
             try
             {
-                document.SchedulingKey = Guid.NewGuid().ToString("N");
+                document.SchedulingKey = string.IsNullOrWhiteSpace(values?.SchedulingKey) ? Guid.NewGuid().ToString("N") : values.SchedulingKey;
                 document.ExecutionDate = NextExecution(task, DateTime.Now);
                 schedulingDocument.SaveScheduledTask(document.SchedulingKey, document.DocumentKey, task, values);
                 document.Id = SaveSchedulingDocument(document);
@@ -91,6 +91,35 @@ namespace SATProcessCore.BusinessLayer.DownloadCenter
             {
                 throw new Exception("SaveSchedulingDocumentRecurrente: " + ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Renueva un documento recurrente ya programado (su clave, SchedulingKey): su programación toma los valores
+        /// nuevos y sus ejecuciones aún pendientes se reemplazan por la siguiente, con las empresas del documento menos
+        /// los proyectos que se quitaron.
+        /// </summary>
+        public void NewSchedulingDocumentRecurrente(CLS_SchedulingDocument_Info document, CLS_ScheduledTask_Info task,
+            CLS_RecalculatedValuesScheduledDocuments_Info values, List<Project> projectsToDelete)
+        {
+            try
+            {
+                schedulingDocument.DeletePendingBySchedulingKey(document.SchedulingKey, DateTime.MinValue);
+                document.Companies = (document.Companies ?? new List<CLS_SchedulingCompanies_Info>())
+                    .Where(c => projectsToDelete == null || !projectsToDelete.Any(p => p.Id == c.CompanyId)).ToList();
+
+                values.SchedulingKey = document.SchedulingKey;
+                SaveSchedulingDocumentRecurrente(document, task, values);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("NewSchedulingDocumentRecurrente: " + ex.Message);
+            }
+        }
+
+        /// <summary>Cómo se procesa el documento recurrente de una programación propuesta (ver la otra forma).</summary>
+        public eProcessAs GetEnumProcessAs(CLS_DefaultDocumentTypeSchedules_Info defaultValue)
+        {
+            return GetEnumProcessAs(defaultValue.DocumentKey, new CLS_RecalculatedValuesScheduledDocuments_Info { DefaultUnitOfTime = defaultValue.DefaultUnitOfTime });
         }
 
         /// <summary>

@@ -6,7 +6,9 @@ using SATProcessCore.EntityObjects.Permissions;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 
 namespace SATProcessCore.BusinessLayer.Permissions
 {
@@ -124,7 +126,8 @@ namespace SATProcessCore.BusinessLayer.Permissions
                     SqlHelper.ExecuteNonQuery(ConnectionString,
                         @"INSERT INTO ""Projects"" (""Id"", ""Name"", ""Key"", ""EbookConnectionString"", ""fiel"", ""ciec"", ""path"")
                           VALUES (@id, @name, @key, @cs, @fiel, @ciec, @path)
-                          ON CONFLICT (""Id"") DO UPDATE SET ""Name"" = @name, ""Key"" = @key, ""EbookConnectionString"" = @cs,
+                          ON CONFLICT (""Id"") DO UPDATE SET ""Name"" = @name, ""Key"" = @key,
+                              ""EbookConnectionString"" = COALESCE(@cs, ""Projects"".""EbookConnectionString""),
                               ""fiel"" = @fiel, ""ciec"" = @ciec, ""path"" = @path;
                           INSERT INTO ""ProjectPermissions"" (""UserInitials"", ""ProjectId"") VALUES (@user, @id)",
                         SqlHelper.Parameter("id", project.Id), SqlHelper.Parameter("name", project.Name), SqlHelper.Parameter("key", project.Key),
@@ -132,11 +135,25 @@ namespace SATProcessCore.BusinessLayer.Permissions
                         SqlHelper.Parameter("ciec", project.ciec), SqlHelper.Parameter("path", project.path),
                         SqlHelper.Parameter("user", projectPermission.UserInitials));
                 }
+
+                SavePermissionsFile(projectPermission);
             }
             catch (Exception ex)
             {
                 throw new Exception("Save: " + ex.Message);
             }
+        }
+
+        /// <summary>
+        /// El archivo de permisos (Permisos.cfg junto al programa) que el asistente de configuración copia al directorio
+        /// del servicio: el usuario y sus proyectos.
+        /// </summary>
+        private static void SavePermissionsFile(ProjectPermission projectPermission)
+        {
+            XElement file = new XElement("Permisos", new XAttribute("UserInitials", projectPermission.UserInitials ?? ""),
+                projectPermission.Projects.Select(p => new XElement("Project", new XAttribute("Id", p.Id), new XAttribute("Name", p.Name ?? ""),
+                    new XAttribute("Key", p.Key ?? ""), new XAttribute("fiel", p.fiel), new XAttribute("ciec", p.ciec), new XAttribute("path", p.path))));
+            file.Save(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Permisos.cfg"));
         }
 
         /// <summary>

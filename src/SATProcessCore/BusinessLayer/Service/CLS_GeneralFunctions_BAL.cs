@@ -5,7 +5,8 @@ using System.Linq;
 namespace SATProcessCore.BusinessLayer.Service
 {
     /// <summary>
-    /// El servicio de Windows "SATProcess Service", que hace las descargas: si está instalado, su estado, iniciarlo y detenerlo.
+    /// El servicio de Windows "SATProcess Service", que hace las descargas: instalarlo, si está instalado, su estado,
+    /// iniciarlo y detenerlo.
     /// </summary>
     public static class CLS_GeneralFunctions_BAL
     {
@@ -53,6 +54,19 @@ namespace SATProcessCore.BusinessLayer.Service
             catch (Exception ex)
             {
                 throw new Exception("IsServiceStopped: " + ex.Message);
+            }
+        }
+
+        /// <summary>Instala el servicio (detenido); si ya está instalado, no hace nada.</summary>
+        public static void InstallService()
+        {
+            try
+            {
+                ServiceInstaller.Install(ServiceName);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("InstallService: " + ex.Message);
             }
         }
 

@@ -19,6 +19,11 @@ namespace SATProcessCore.EntityObjects.DownloadCenter
         public eReglasMensuales DefaultMonthRule { get; set; }
         public ePeriodicidad DefaultPeriodicity { get; set; }
         public string DefaultVoucherType { get; set; }
+        public string DefaultData { get; set; }
+        public string DefaultDayOrDate { get; set; }
+
+        /// <summary>La clave con que se guarda la programación; sin ella se le asigna una nueva.</summary>
+        public string SchedulingKey { get; set; }
 
         #endregion
     }

@@ -11,6 +11,11 @@ namespace SATProcessCore.EntityObjects.Permissions
         public string Name { get; set; }
         public string Key { get; set; }
         public string EbookConnectionString { get; set; }
+
+        /// <summary>Las bases de contraseñas y de Estuder del proyecto, donde las tiene (esta instalación no las guarda).</summary>
+        public string PasswordConnectionString { get; set; }
+        public string EstuderConnectionString { get; set; }
+
         public bool fiel { get; set; }
         public bool ciec { get; set; }
         public bool path { get; set; }

@@ -1,11 +1,11 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraWizard;
-using NASA.CONSOFT.CoreFoundation.CHK_NET.EntityObjects;
-using NASA.CONSOFT.CoreFoundation.Chk_Net.BusinessLayer;
-using NASA.CONSOFT.Procnasa.BusinessLayer.Statistics;
-using NASA.CONSOFT.Procnasa.DataAccess.Controls;
-using NASA.CONSOFT.Security.Cryptography;
-using NASA.CONSOFT.WinForms.CustomDialogs;
+using LORVAVEX.MINETRA.CoreFoundation.CHK_NET.EntityObjects;
+using LORVAVEX.MINETRA.CoreFoundation.Chk_Net.BusinessLayer;
+using LORVAVEX.MINETRA.Procnasa.BusinessLayer.Statistics;
+using LORVAVEX.MINETRA.Procnasa.DataAccess.Controls;
+using LORVAVEX.MINETRA.Security.Cryptography;
+using LORVAVEX.MINETRA.WinForms.CustomDialogs;
 using NASA.PROCNASA.Application.Monitoring;
 using NASA.PROCNASA.BackgroundTask;
 using NASA.PROCNASA.DataAccess;
@@ -42,7 +42,7 @@ using System.Xml.Serialization;
 #pragma warning disable 162
 namespace SATProcessWinForm.Forms.Asistente
 {
-    public partial class xSPC500012 : NASA.CONSOFT.WinForms.eBookGeneralRibbonForm
+    public partial class xSPC500012 : LORVAVEX.MINETRA.WinForms.eBookGeneralRibbonForm
     {
         #region Private Methods
         private ServerZeroCore.EntityObjects.CLS_GeneralConfig_Info GetConfigZerverZero()

@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors;
-using LORVAVEX.PROCNASA.BackgroundTask;
-using LORVAVEX.PROCNASA.Controls;
+using NASA.PROCNASA.BackgroundTask;
+using NASA.PROCNASA.Controls;
 using SATProcessCore.BusinessLayer.DownloadCenter;
 using SATProcessCore.BusinessLayer.DownloadCenter.Interfaces;
 using SATProcessCore.BusinessLayer.Service;

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress: ComboBoxEdit, a combo box filled from Properties.Items; EditValue is the chosen item
-// (or the typed text when the text editor is enabled). A read-only combo keeps its value.
+// (or the typed text when the text editor is enabled). A read-only combo keeps its value. A value given while it is not
+// among the items (Text or EditValue) is chosen once the items that hold it are added.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -11,6 +12,7 @@ namespace DevExpress.XtraEditors
     public class ComboBoxEdit : ComboBox
     {
         bool filling;
+        object pendingValue;
 
         public ComboBoxEdit()
         {
@@ -27,6 +29,16 @@ namespace DevExpress.XtraEditors
             set { Properties.ReadOnly = value; }
         }
 
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                pendingValue = SelectedIndex < 0 && !string.IsNullOrEmpty(value) ? value : null;
+            }
+        }
+
         public object EditValue
         {
             get
@@ -41,6 +53,7 @@ namespace DevExpress.XtraEditors
                 {
                     SelectedIndex = index;
                     if (index < 0) Text = "";
+                    pendingValue = index < 0 ? value : null;
                 }
                 else
                 {
@@ -82,13 +95,14 @@ namespace DevExpress.XtraEditors
             MaxDropDownItems = Math.Max(1, Properties.DropDownRows);
             if (Items.Cast<object>().SequenceEqual(Properties.Items)) return;
             // Refill without raising SelectedIndexChanged; the chosen item stays chosen when it is still there.
-            object selected = SelectedItem;
+            object selected = SelectedItem ?? pendingValue;
             filling = true;
             BeginUpdate();
             Items.Clear();
             Items.AddRange(Properties.Items.ToArray());
             EndUpdate();
             SelectedIndex = selected == null ? -1 : Items.IndexOf(selected);
+            if (SelectedIndex >= 0) pendingValue = null;
             filling = false;
         }
     }

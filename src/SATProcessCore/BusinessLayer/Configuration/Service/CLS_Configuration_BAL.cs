@@ -1,4 +1,5 @@
 using SATProcessCore.EntityObjects.Configuration.Service;
+using SATProcessCore.SATProcessWS;
 using System;
 using System.Configuration;
 using System.IO;
@@ -35,6 +36,22 @@ namespace SATProcessCore.BusinessLayer.Configuration.Service
             catch (Exception ex)
             {
                 throw new Exception("LoadFromFile: " + ex.Message);
+            }
+        }
+
+        /// <summary>Guarda la configuración del servicio con el registro de la instalación en SATProcessWS.</summary>
+        public void SaveToFile(CLS_Configuration_Info configuration, CLS_ProjectConfiguration_Info projectConfiguration)
+        {
+            try
+            {
+                configuration.ProjectConfiguration = projectConfiguration;
+
+                using (FileStream stream = File.Create(ConfigurationFile))
+                    new XmlSerializer(typeof(CLS_Configuration_Info)).Serialize(stream, configuration);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("SaveToFile: " + ex.Message);
             }
         }
 

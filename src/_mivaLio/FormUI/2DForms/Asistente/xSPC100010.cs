@@ -5,7 +5,7 @@ using NASA.PROCNASA.BackgroundTask;
 using SATProcessCore.DataLayer.Configuration.AutomaticDownloadParams;
 using SATProcessCore.EntityObjects.AutomaticDownloadParams;
 using NASA.PROCNASA.Controls;
-using NASA.CONSOFT.WinForms;
+using LORVAVEX.MINETRA.WinForms;
 
 namespace SATProcessWinForm.Forms.Asistente
 {

@@ -117,6 +117,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             rebinding = true;
             try
             {
+                // Unbound first: Mono's DataGridView keeps the cells of bound rows when their columns are cleared.
+                grid.DataSource = null;
                 grid.Columns.Clear();
                 grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 grid.ReadOnly = !visible.Any(IsEditable);

@@ -1,0 +1,11 @@
+using SATProcessCore.EntityObjects.AutomaticDownloadParams;
+
+namespace SATProcessCore.DataLayer.Configuration.AutomaticDownloadParams
+{
+    public interface IAutomaticDownloadParamsDAL
+    {
+        IAutomaticDownloadParamsInfo findOne();
+        IAutomaticDownloadParamsInfo downloadParametersByWS();
+        void save(IAutomaticDownloadParamsInfo parameters);
+    }
+}

@@ -1,0 +1,182 @@
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraWizard;
+using SATProcessCore.SATProcessWS;
+using SATProcessWinForm.Controls;
+using SATProcessWinForm.Forms.Asistente;
+using SATProcessWinForm.Forms.DownloadCenter;
+using SATProcessWinForm.Forms.Permisos;
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Xunit;
+
+namespace SATProcess.Tests
+{
+    /// <summary>
+    /// The service configuration wizard (xSPC500012) from the main window: basic configuration (with xSPC100010), projects
+    /// (AddProyects, xSPC800010), scheduled documents (DocumentDownload, xSPP170010) and the service's configuration.
+    /// </summary>
+    [Collection("UI")]
+    public class ServiceWizardTests : IDisposable
+    {
+        private static readonly string ProgramFolder = AppDomain.CurrentDomain.BaseDirectory;
+        private readonly string installationPath = Path.Combine(Path.GetTempPath(), "satprocess-wizard-" + Guid.NewGuid().ToString("N"));
+
+        /// <summary>Acme (user TST): its company, its AUDITANET module on trial and its download folders; CFDI and metadata daily at 2:00 and 3:00.</summary>
+        public ServiceWizardTests()
+        {
+            TestDb.Reset();
+            TestDb.AddProject(1, "Acme", "TST");
+            TestDb.Execute(@"INSERT INTO ""Compania"" (""Rfc"") VALUES ('ACM010101AB1');
+                INSERT INTO ""GeneralConfig"" (""FolderFacturasEmitidas"", ""FolderFacturasRecibidas"", ""DownloadZipPath"") VALUES ('/e', '/r', '/z');
+                INSERT INTO ""DocumentTypes"" VALUES ('CD_CFDI', 'CFDI'), ('CD_METADATOS', 'Metadatos');
+                INSERT INTO ""RequiredModules"" VALUES ('CD_CFDI', 'AUDITANET'), ('CD_METADATOS', 'AUDITANET');
+                INSERT INTO ""DefaultDocumentTypeSchedules"" (""DocumentKey"", ""DefaultPeriodicity"", ""DefaultData"", ""DefaultExecutionTime"", ""DefaultInterval"", ""DefaultRule"", ""DefaultUnitOfTime"")
+                    VALUES ('CD_CFDI', 1, 'Día(s)|Mes(es)', '2000-01-01 02:00', 1, 'Último(s)', 'Día(s)'), ('CD_METADATOS', 1, 'Día(s)|Mes(es)', '2000-01-01 03:00', 1, 'Último(s)', 'Mes(es)')");
+            DownloadRequestsTests.Module("", 30);
+            DeleteProgramFiles();
+            SATProcessWSClient.DataFolder = Path.Combine(installationPath, "ws");
+            Requests.Service(null);
+            Directory.CreateDirectory(installationPath);
+        }
+
+        public void Dispose()
+        {
+            Dialogs.CloseAll();
+            DeleteProgramFiles();
+            Directory.Delete(installationPath, true);
+        }
+
+        /// <summary>The service configuration and permissions files the wizard writes beside the program.</summary>
+        private static void DeleteProgramFiles()
+        {
+            File.Delete(Path.Combine(ProgramFolder, "SATProcessService.xml"));
+            File.Delete(Path.Combine(ProgramFolder, "Permisos.cfg"));
+        }
+
+        #region Steps
+
+        private static xSPC500012 Open()
+        {
+            return Ui.OpenFromMainWindow<xSPC500012>("Asistente de configuración del servicio");
+        }
+
+        private static BaseWizardPage Page(xSPC500012 form)
+        {
+            return Ui.Run(() => Ui.Field<WizardControl>(form, "InstallationWizardControl").SelectedPage);
+        }
+
+        private static void Next(xSPC500012 form, string page)
+        {
+            Ui.Run(() => Ui.Field<WizardControl>(form, "InstallationWizardControl").SelectNextPage());
+            Assert.Equal(page, Page(form).Name);
+        }
+
+        /// <summary>Next from the basic configuration, installing in the test's folder.</summary>
+        private void ToProjects(xSPC500012 form)
+        {
+            Ui.Run(() => Ui.Field<TextEdit>(form, "InstallationPathTextEdit").Text = installationPath);
+            Next(form, "WizardPageProjects");
+            GridControl projects = Ui.Field<GridControl>(Ui.Field<AddProyects>(form, "AddProyectsControl"), "ProjectsGridControl");
+            Ui.WaitUntil(() => projects.DataSource != null);
+        }
+
+        /// <summary>Next from the projects; the documents page shows its types.</summary>
+        private static DocumentDownload ToDocuments(xSPC500012 form)
+        {
+            Next(form, "WizardPageDocumentsType");
+            DocumentDownload documents = Ui.Field<DocumentDownload>(form, "DocumentDownloadControl");
+            Ui.WaitUntil(() => Ui.Field<GridControl>(documents, "DocumentsTypesGridControl").DataSource != null);
+            return documents;
+        }
+
+        private static DataTable Schedules()
+        {
+            return TestDb.Query(@"SELECT t.""DocumentKey"", t.""Periodicity"", t.""DaysOfWeek"", d.""NUM_DOC"", d.""ExecutionType"", s.""SchedulingKey"" = t.""SchedulingKey"" AS ""Kept"",
+                    (SELECT string_agg(c.""Company"" || ':' || c.""Rfc"", ',') FROM ""SchedulingCompanies"" c WHERE c.""SchedulingDocumentId"" = d.""NUM_DOC"") AS ""Companies""
+                FROM ""ScheduledTasks"" t JOIN ""SchedulingDocuments"" d ON d.""SchedulingKey"" = t.""SchedulingKey""
+                JOIN ""DefaultDocumentTypeSchedules"" s ON s.""DocumentKey"" = t.""DocumentKey"" ORDER BY 1");
+        }
+
+        #endregion
+
+        [Fact]
+        public void The_wizard_saves_configuration_projects_and_schedules_then_installs_and_configures_the_service()
+        {
+            xSPC500012 form = Open();
+            Ui.Run(() =>
+            {
+                Ui.Field<CheckEdit>(form, "RepasoDiarioCheckEdit").Checked = true;
+                Ui.Field<TimeEdit>(form, "RepasoDiarioDateEdit").EditValue = new DateTime(2000, 1, 1, 6, 30, 0);
+                Ui.Field<CheckEdit>(form, "MonthlyClosingsCheckEdit").Checked = true;
+                Ui.Field<SpinEdit>(form, "DayVerificationOfMonthlyClosingsSpinEdit").EditValue = 5;
+            });
+            ToProjects(form);
+            ToDocuments(form);
+            Next(form, "WizardPageCompletion");
+            Ui.Close(form);
+
+            XElement configuration = XElement.Load(Path.Combine(installationPath, "SATProcessService.xml"));
+            Assert.Equal("TST", configuration.Element("MinetraUserInitials").Value);
+            Assert.Equal(new[] { "Repaso diario 06:30 ", "Cierres Mensuales 00:00 5" }, configuration.Descendants("CLS_Task_Info")
+                .Select(t => $"{t.Element("Name").Value} {DateTime.Parse(t.Element("Time").Value):HH:mm} {string.Concat(t.Element("DaysOfMonth").Elements().Select(d => d.Value))}"));
+            Assert.Equal(new[] { "1" }, XElement.Load(Path.Combine(installationPath, "Permisos.cfg")).Elements("Project").Select(p => p.Attribute("Id").Value));
+            Assert.Equal("Stopped", Requests.Service());
+
+            Assert.Equal(new[] { "CD_CFDI 1 1 Acme:ACM010101AB1", "CD_METADATOS 1 1 Acme:ACM010101AB1" },
+                Schedules().Rows.Cast<DataRow>().Select(r => $"{r["DocumentKey"]} {r["Periodicity"]} {r["ExecutionType"]} {r["Companies"]}"));
+            Assert.All(Schedules().Rows.Cast<DataRow>(), r => Assert.True((bool)r["Kept"]));
+
+            SATProcessWSClient registry = new SATProcessWSClient();
+            Assert.True(registry.GetProject(0).IsCentral);
+            Assert.Equal(new[] { "1 True" }, registry.GetProjects(0, false).Select(p => $"{p.ProjectId} {p.Monitored}"));
+            Assert.Equal(new object[] { 2000, 24, 4 }, TestDb.Query(@"SELECT ""LimiteCfdi"", ""LimiteSolicitud"", ""TotalDivisiones"" FROM ""AutomaticDownloadParams""").Rows[0].ItemArray);
+        }
+
+        /// <summary>Opens the default schedule of the focused document type in xSPP170010 (its edit button).</summary>
+        private static xSPP170010 Edit(DocumentDownload documents, int documentType)
+        {
+            GridView types = Ui.Field<GridView>(documents, "DocumentsTypesGridView");
+            Ui.Run(() => types.FocusedRowHandle = documentType);
+            RepositoryItemButtonEdit edit = Ui.Field<RepositoryItemButtonEdit>(documents, "DocumentEditRepositoryItemButtonEdit");
+            xSPP170010 dialog = Dialogs.Open<xSPP170010>(() => edit.RaiseButtonClick(edit, edit.Buttons[0]));
+            Ui.WaitUntil(() => Ui.Field<CheckedComboBoxEdit>(dialog, "CompanyComboBoxEdit").Properties.Items.Count > 0);
+            return dialog;
+        }
+
+        [Fact]
+        public void A_schedule_changed_in_xSPP170010_is_renewed_and_an_unchanged_one_kept_after_stopping_the_service()
+        {
+            TestDb.Execute(@"INSERT INTO ""ScheduledTasks"" (""SchedulingKey"", ""DocumentKey"", ""Date"", ""Time"", ""Periodicity"") VALUES ('K-CFDI', 'CD_CFDI', now(), '2000-01-01 02:00', 1), ('K-META', 'CD_METADATOS', now(), '2000-01-01 03:00', 1);
+                INSERT INTO ""SchedulingDocuments"" (""DocumentKey"", ""SchedulingKey"", ""ExecutionDate"", ""ExecutionType"") VALUES ('CD_CFDI', 'K-CFDI', now() + interval '1 day', 1), ('CD_METADATOS', 'K-META', now() + interval '1 day', 1);
+                UPDATE ""DefaultDocumentTypeSchedules"" SET ""SchedulingKey"" = CASE ""DocumentKey"" WHEN 'CD_CFDI' THEN 'K-CFDI' ELSE 'K-META' END");
+            Requests.Service("Running");
+            xSPC500012 form = Open();
+            ToProjects(form);
+            DocumentDownload documents = ToDocuments(form);
+            xSPP170010 dialog = Edit(documents, 0);
+            Ui.Run(() =>
+            {
+                Ui.Field<RadioGroup>(dialog, "radioGroup1").SelectedIndex = 1;
+                Ui.Field<CheckedComboBoxEdit>(dialog, "WeekDayscheckedComboBoxEdit").Properties.Items[1].CheckState = CheckState.Checked;
+            });
+            Ui.Post(() => Ui.Field<BarButtonItem>(dialog, "SaveBarButtonItem").PerformClick());
+            Assert.Equal("Registro guardado correctamente.", Dialogs.Answer());
+            Ui.Post(() => Ui.Field<WizardControl>(form, "InstallationWizardControl").SelectNextPage());
+            string stop = Dialogs.Answer();
+            Ui.WaitUntil(() => Page(form).Name == "WizardPageCompletion");
+            Ui.Close(form);
+
+            Assert.Equal("El servicio se detendrá para poder continuar con el proceso de configuración.", stop);
+            Assert.Equal("Stopped", Requests.Service());
+            Assert.Equal(new[] { "CD_CFDI 2 1 3", "CD_METADATOS 1  2" }, Schedules().Rows.Cast<DataRow>().Select(r => $"{r["DocumentKey"]} {r["Periodicity"]} {r["DaysOfWeek"]} {r["NUM_DOC"]}"));
+        }
+    }
+}
