@@ -33,16 +33,18 @@ namespace SATProcessWinForm.Forms.Asistente
         {
             int ProjectID = 0;
             string ProjectName = string.Empty;
+            string originalConnectionString = CONFIG.SystemConnectionString;
 
             try
             {
-                string originalConnectionString = CONFIG.SystemConnectionString;
                 IPermissions permissionBAL = CLS_ProjectPermissionFactory_BAL.GetPermissionsInstance();
                 string permissionsFile = Path.Combine(ConfigurationInfo.InstallationPath, "Permisos.cfg");
                 Project projectPermission = permissionBAL.GetByUserInitials(gUsuario.Iniciales, permissionsFile);
 
                 foreach (var project in projectPermission.Projects)
                 {
+                    ProjectID = project.Id;
+                    ProjectName = project.Name;
                     var obj = new CHKAuditaNET()
                     {
                         EBookConnectionString = project.EbookConnectionString,
@@ -65,6 +67,7 @@ namespace SATProcessWinForm.Forms.Asistente
             }
             catch (Exception ex)
             {
+                CONFIG.SystemConnectionString = originalConnectionString;
                 throw new Exception(string.Format("RunCHKPerConfiguredProject:\r\n\r\nError en Projecto {0} con ID {1}\r\n\r\n{2}", ProjectName, ProjectID, ex.Message), ex);
             }
         }
