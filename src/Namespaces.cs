@@ -5,7 +5,6 @@ namespace LORVAVEX.MINETRA.Satelites.AuditaNET.Core.EntityObjects.Enums { }
 namespace SATProcessCore.BusinessLayer.ProjectConfigMng { }
 namespace SATProcessCore.DataLayer.ProjectConfig { }
 namespace SATProcessCore.EntityObjects.Core.Enums { }
-namespace SATProcessCore.EntityObjects.SATWSProcess { }
 namespace SATProcessCore.EntityObjects.Util { }
 namespace SATProcessWinForm.Forms.Cliente.DInfoPortal { }
 namespace SATProcessCore.BusinessLayer.DownloadCenter.DocumentsTypes { }
@@ -18,3 +17,19 @@ namespace SATProcessCore.BusinessLayer.DownloadCenter.Calculations { }
 namespace SATProcessCore.EntityObjects.DownloadCenter.Calculations { }
 // Namespaces that first-commit files import but that hold nothing of this program.
 namespace LORVAVEX.MINETRA.WinForms.Controls { }
+namespace LORVAVEX.MINETRA.Procnasa.BusinessLayer.Statistics { }
+namespace LORVAVEX.MINETRA.Procnasa.DataAccess.Controls { }
+namespace LORVAVEX.MINETRA.Security.Cryptography { }
+namespace LORVAVEX.MINETRA.WinForms.CustomDialogs { }
+namespace NASA.PROCNASA.Application.Monitoring { }
+namespace NASA.PROCNASA.Forms.Projects { }
+namespace SATProcessCore.BusinessLayer.Management.Projects { }
+namespace SATProcessCore.BusinessLayer.Production { }
+namespace SATProcessCore.Constants { }
+namespace SATProcessCore.EntityObjects.Production { }
+namespace SATProcessCore.EntityObjects.Projects { }
+namespace SATProcessWinForm.Controller.TraductorClientSatprocessWS { }
+namespace SATProcessWinForm.ExtensionMethods { }
+namespace SATProcessWinForm.Forms.SystemConfiguration.Configuration { }
+namespace SATProcessWinForm.Forms.SystemConfiguration.Management { }
+namespace SATProcessWinForm.Global { }

@@ -25,6 +25,9 @@ namespace SATProcessWinForm
             AddScreen("Análisis de históricos", () => new Forms.Historics.xSPP110010());
             AddScreen("Incidencias", () => new Forms.Historics.xSPP900010());
             AddScreen("Visor de documentos", () => new Forms.Blobs.xSPP190010());
+            AddScreen("Solicitudes de descargas", () => new Forms.SATWSProcess.xANC710010());
+            AddScreen("Calendario", () => new Forms.xSPR100010());
+            AddScreen("Asistente de configuración del servicio", () => new Forms.Asistente.xSPC500012());
         }
 
         private void AddScreen(string caption, Func<Form> createForm)

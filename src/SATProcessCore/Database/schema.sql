@@ -1,7 +1,8 @@
--- SATProcess: tables of the central database and of each project's eBook database (one schema for both).
+-- SATProcess: tables of the central database and of each project eBook database (one schema for both).
+-- No apostrophe in these comments: the data provider splits the statements without reading comments.
 -- Applied once per connection string by SqlHelper before first use.
 
--- Projects, the users who hold them, and this installation's configuration (central database).
+-- Projects, the users who hold them, and this installations configuration (central database).
 CREATE TABLE IF NOT EXISTS "Projects" (
     "Id" integer PRIMARY KEY,
     "Name" varchar(200) NOT NULL,
@@ -28,7 +29,8 @@ CREATE TABLE IF NOT EXISTS "ProjectConfig" (
 );
 
 -- User download requests and the SAT requests they are split into.
--- Estatus: 0 Pendiente, 1 Procesando, 2 Completada, 3 Detenida, 4 Fallida, 5 Reagendar.
+-- Estatus (the values of the first-commit lists of xANC710010/xSPR790010): 0 Procesando, 1 Detenido, 2 Completado,
+-- 3 En espera, 4 En espera de recursos disponibles, 5 Reagendada, 6 Esperando metadatos; 7 Fallida.
 -- TipoComprobante: 0 Emitidos, 1 Recibidos. TipoEjecucion: 0 Diaria, 1 Semanal, 2 Mensual.
 -- ModoEnvio: 0 DescargarXML, 1 Verificar, 2 SolicitarVerificar, 3 NoAutomatico.
 CREATE TABLE IF NOT EXISTS "SolicitudesUsuario" (
@@ -80,7 +82,7 @@ CREATE TABLE IF NOT EXISTS "Customers" (
 );
 
 -- The CFDIs (invoices) of a project (eBook database), written by the SATProcess Service; read by the billing volumes
--- (and by the reconciliation and document viewer screens). Issued: RFCEmisorSAT is the company's; received: RFCReceptorSAT.
+-- (and by the reconciliation and document viewer screens). Issued: RFCEmisorSAT is the company; received: RFCReceptorSAT.
 CREATE TABLE IF NOT EXISTS "gMaestraSAT" (
     "NUM_DOC" serial PRIMARY KEY,
     "UUIDSAT" varchar(36) NOT NULL,
@@ -88,6 +90,7 @@ CREATE TABLE IF NOT EXISTS "gMaestraSAT" (
     "RFCReceptorSAT" varchar(13),
     "FechaFacturacionSAT" timestamp
 );
+
 -- Download requests and their monitor (xSPP120010 Solicitud de descarga, xSPP180010 Metadatos Históricos,
 -- xSPP130010 Monitor de descargas, xSPP140010 Empresas, xSPP160010 Bitácora, xANC730010 Solicitud SAT, xSPP150010).
 -- Central database: catalog of document types, their default schedules and the modules each needs.
@@ -97,7 +100,7 @@ CREATE TABLE IF NOT EXISTS "DocumentTypes" (
 );
 
 -- DefaultPeriodicity: ePeriodicidad (0 UnaVez, 1 Diario, 2 DiasSemana, 3 DiaMes); DefaultMonthRule: eReglasMensuales;
--- DefaultData: the units of time offered, separated by '|'; DefaultDaysOfWeek: DayOfWeek numbers separated by ','.
+-- DefaultData: the units of time offered, separated by |; DefaultDaysOfWeek: DayOfWeek numbers separated by ,.
 CREATE TABLE IF NOT EXISTS "DefaultDocumentTypeSchedules" (
     "Id" serial PRIMARY KEY,
     "DocumentKey" varchar(60) NOT NULL,
@@ -319,6 +322,11 @@ CREATE TABLE IF NOT EXISTS "Satellites" (
     "LicenseEnabled" boolean NOT NULL DEFAULT false
 );
 
+CREATE TABLE IF NOT EXISTS "MetadatosSAT" (
+    "UUID" varchar(50) PRIMARY KEY,
+    "FechaEmision" timestamp NOT NULL
+);
+
 -- The catalog the program starts with: the documents this console requests, their modules and default schedules.
 INSERT INTO "DocumentTypes" ("DocumentKey", "Name") VALUES ('CD_CFDI', 'CFDI'), ('CD_METADATOS', 'Metadatos')
     ON CONFLICT DO NOTHING;
@@ -439,4 +447,51 @@ ALTER TABLE "CuadresDiarios" ADD COLUMN IF NOT EXISTS "RecibidasCFDI" integer;
 CREATE TABLE IF NOT EXISTS "DocumentsToImportInBlobStorage" (
     "UUID" varchar(40) PRIMARY KEY,
     "SentDate" timestamp NOT NULL DEFAULT now()
+);
+
+-- SAT user-request console (xANC710010 Solicitudes de descargas and its dialogs xANC720010, xANC700011, xANC750010,
+-- xSPP800010), xSPR790010 Solicitudes de Usuario por Fecha, xSPR100010 Calendario, xANC510011 Avance de Descarga.
+-- SolicitudesUsuario: TotalComprobantes (-1 while unknown) and PorcentajeDescarga are reported by the service;
+-- IdRepaso is the repaso a request was made for.
+ALTER TABLE "SolicitudesUsuario" ADD COLUMN IF NOT EXISTS "TotalComprobantes" integer NOT NULL DEFAULT -1;
+ALTER TABLE "SolicitudesUsuario" ADD COLUMN IF NOT EXISTS "PorcentajeDescarga" integer NOT NULL DEFAULT 0;
+ALTER TABLE "SolicitudesUsuario" ADD COLUMN IF NOT EXISTS "IdRepaso" integer NOT NULL DEFAULT 0;
+
+-- Repasos (central database): TipoRepaso 0 Semanal, 1 Mensual, 2 Por rango de fechas; EstatusSolicitud as above.
+CREATE TABLE IF NOT EXISTS "Repasos" (
+    "ID" serial PRIMARY KEY,
+    "IdProject" integer NOT NULL,
+    "TipoRepaso" integer NOT NULL DEFAULT 0,
+    "FechaInicial" timestamp NOT NULL,
+    "FechaFinal" timestamp NOT NULL,
+    "EstatusSolicitud" integer NOT NULL DEFAULT 0
+);
+
+-- SAT metadata of a project (eBook database): issuer and receiver, to compare each day with the CFDIs (gMaestraSAT).
+ALTER TABLE "MetadatosSAT" ADD COLUMN IF NOT EXISTS "RfcEmisor" varchar(13);
+ALTER TABLE "MetadatosSAT" ADD COLUMN IF NOT EXISTS "RfcReceptor" varchar(13);
+
+-- Service configuration wizard (xSPC500012 with AddProyects, DocumentDownload, xSPP170010, xSPC100010, xSPC800010).
+-- A default schedule: active or not, its name (the document type when empty), days of the month (comma separated) and,
+-- once saved as a recurring document, the key of that schedule (ScheduledTasks.SchedulingKey).
+ALTER TABLE "DefaultDocumentTypeSchedules" ADD COLUMN IF NOT EXISTS "Status" boolean NOT NULL DEFAULT true;
+ALTER TABLE "DefaultDocumentTypeSchedules" ADD COLUMN IF NOT EXISTS "Name" varchar(200);
+ALTER TABLE "DefaultDocumentTypeSchedules" ADD COLUMN IF NOT EXISTS "DefaultDaysOfMonth" varchar(100);
+ALTER TABLE "DefaultDocumentTypeSchedules" ADD COLUMN IF NOT EXISTS "SchedulingKey" varchar(50);
+ALTER TABLE "DefaultDocumentTypeSchedules" ADD COLUMN IF NOT EXISTS "DefaultVoucherType" varchar(10);
+
+-- The download parameters SATProcessWS assigns to this installation (central database).
+CREATE TABLE IF NOT EXISTS "AutomaticDownloadParams" (
+    "Id" serial PRIMARY KEY,
+    "LimiteCfdi" integer NOT NULL,
+    "LimiteSolicitud" integer NOT NULL,
+    "TotalDivisiones" integer NOT NULL
+);
+
+-- Project (eBook) database: where the project documents are downloaded.
+CREATE TABLE IF NOT EXISTS "GeneralConfig" (
+    "Id" serial PRIMARY KEY,
+    "FolderFacturasEmitidas" text,
+    "FolderFacturasRecibidas" text,
+    "DownloadZipPath" text
 );
