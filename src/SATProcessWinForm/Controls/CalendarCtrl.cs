@@ -18,6 +18,8 @@ namespace SATProcessWinForm.Controls
 
         private static readonly string[] DayNames = { "Lunes", "Martes", "Miércoles", "Jueves", "Viernes", "Sábado", "Domingo" };
         private static readonly CultureInfo Spanish = new CultureInfo("es-MX");
+        private static readonly Font TitleFont = new Font(DefaultFont.FontFamily, 11, FontStyle.Bold);
+        private static readonly Font DayFont = new Font(DefaultFont, FontStyle.Bold);
 
         #endregion
 
@@ -38,7 +40,7 @@ namespace SATProcessWinForm.Controls
             for (int week = 0; week < weeks; week++)
                 table.RowStyles.Add(new RowStyle(SizeType.Percent, 100f / weeks));
 
-            Label title = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Font = new Font(Font.FontFamily, 11, FontStyle.Bold), Text = Spanish.TextInfo.ToTitleCase(first.ToString("MMMM yyyy", Spanish)) };
+            Label title = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Font = TitleFont, Text = Spanish.TextInfo.ToTitleCase(first.ToString("MMMM yyyy", Spanish)) };
             table.Controls.Add(title, 0, 0);
             table.SetColumnSpan(title, 7);
             for (int column = 0; column < 7; column++)
@@ -48,7 +50,7 @@ namespace SATProcessWinForm.Controls
             {
                 DateTime date = new DateTime(year, month, day);
                 FlowLayoutPanel cell = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, Name = "Day" + day };
-                cell.Controls.Add(new Label { Text = day.ToString(), AutoSize = true, Font = new Font(Font, FontStyle.Bold) });
+                cell.Controls.Add(new Label { Text = day.ToString(), AutoSize = true, Font = DayFont });
 
                 if (controlsList != null && day <= controlsList.Count && controlsList[day - 1] != null)
                 {

@@ -127,7 +127,7 @@ namespace SATProcessWinForm.Forms.SATWSProcess
 
             SolicitudLabelControl.AutoSize = false;
             SolicitudLabelControl.Dock = DockStyle.Top;
-            SolicitudLabelControl.Height = 28;
+            SolicitudLabelControl.Height = 32;
             SolicitudLabelControl.Name = "SolicitudLabelControl";
             SolicitudLabelControl.Padding = new Padding(8);
 

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress: the layout control, a Panel whose child controls keep the Location/Size the designers give
-// them. Its Root group's items show/hide their controls and draw their captions (see LayoutControlItem).
+// them (their Dock does not apply: the layout items place them). Its Root group's items show/hide their controls and
+// draw their captions (see LayoutControlItem).
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -67,6 +68,11 @@ namespace DevExpress.XtraLayout
         {
             if (lockCount > 0 || root == null) return;
             root.Apply(this, true);
+        }
+
+        /// <summary>The layout items place the controls: the children's Dock and Anchor are not applied.</summary>
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
         }
 
         protected override void OnHandleCreated(EventArgs e)

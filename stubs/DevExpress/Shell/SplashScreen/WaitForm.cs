@@ -22,7 +22,8 @@ namespace DevExpress.XtraWaitForm
 
     public class ProgressPanel : Control
     {
-        private readonly Label captionLabel = new Label { Dock = DockStyle.Top, Height = 24, Font = new Font(Control.DefaultFont, FontStyle.Bold) };
+        private static readonly Font captionFont = new Font(DefaultFont, FontStyle.Bold);
+        private readonly Label captionLabel = new Label { Dock = DockStyle.Top, Height = 24, Font = captionFont };
         private readonly Label descriptionLabel = new Label { Dock = DockStyle.Fill };
 
         public ProgressPanel()
