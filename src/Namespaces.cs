@@ -14,3 +14,8 @@ namespace NASA.PROCNASA.EntityObjects { }
 namespace NASA.PROCNASA.Tools { }
 namespace SATProcessCore.DataAccessLayer.SATProcess.EntityCollections { }
 namespace SATProcessCore.EntityObjects.DownloadCenters { }
+namespace LORVAVEX.MINETRA.WinForms.Common.Controls { }
+namespace LORVAVEX.MINETRA.Reporting { }
+namespace SATProcessCore.Communication.Extraction { }
+namespace SATProcessCore.EntityObjects.Enums.Extraction { }
+namespace SATProcessCore.EntityObjects.Utilities.ProjectConfiguration { }

@@ -20,6 +20,7 @@ namespace SATProcessWinForm
             AddScreen("Historico de Solicitudes", () => new Forms.SATWSProcess.xSPR780010());
             AddScreen("Metadatos Históricos", () => new Forms.DownloadCenter.xSPP180010());
             AddScreen("Monitor de descargas", () => new Forms.DownloadCenter.xSPP130010());
+            AddScreen("Cuadre diario", () => new Forms.SATWSProcess.xANC520010());
             AddScreen("Configuración de Volumen de Facturación", () => new Forms.Volumenes.xSPC900010());
         }
 

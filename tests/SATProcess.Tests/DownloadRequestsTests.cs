@@ -40,7 +40,7 @@ namespace SATProcess.Tests
         public void Historics_load_the_missing_range_of_each_company_and_select_those_the_gate_allows()
         {
             Module("", 30);
-            TestDb.Execute(@"INSERT INTO ""gMaestraSAT"" VALUES ('U1', @p0)", new DateTime(DateTime.Today.Year - 1, 3, 10));
+            TestDb.Execute(@"INSERT INTO ""MetadatosSAT"" (""UUID"", ""FechaEmision"") VALUES ('U1', @p0)", new DateTime(DateTime.Today.Year - 1, 3, 10));
             xSPP180010 form = OpenHistorics(out GridView view);
             DataRow row = Ui.Run(() => view.GetDataRow(0));
             int[] selected = Ui.Run(() => view.GetSelectedRows());

@@ -296,7 +296,7 @@ CREATE TABLE IF NOT EXISTS "Satellites" (
     "LicenseEnabled" boolean NOT NULL DEFAULT false
 );
 
-CREATE TABLE IF NOT EXISTS "gMaestraSAT" (
+CREATE TABLE IF NOT EXISTS "MetadatosSAT" (
     "UUID" varchar(50) PRIMARY KEY,
     "FechaEmision" timestamp NOT NULL
 );
@@ -335,3 +335,65 @@ CREATE TABLE IF NOT EXISTS "gMaestraSAT" (
     "RFCReceptorSAT" varchar(13),
     "FechaFacturacionSAT" timestamp
 );
+
+-- Daily reconciliation (xANC520010 Cuadre diario, xANC810010 CFDIs Faltantes, xANC820010 Comprobar días).
+-- Project (eBook) database: what the SATProcess Service downloads and checks. MetadatosSAT: the SAT's list of
+-- invoices; Estatus 1 vigente, 0 cancelado (likewise EstatusSAT of the CFDIs in gMaestraSAT).
+ALTER TABLE "MetadatosSAT" ADD COLUMN IF NOT EXISTS "RFCEmisor" varchar(13);
+ALTER TABLE "MetadatosSAT" ADD COLUMN IF NOT EXISTS "RFCReceptor" varchar(13);
+ALTER TABLE "MetadatosSAT" ADD COLUMN IF NOT EXISTS "Total" numeric(18, 2) NOT NULL DEFAULT 0;
+ALTER TABLE "MetadatosSAT" ADD COLUMN IF NOT EXISTS "Estatus" integer NOT NULL DEFAULT 1;
+ALTER TABLE "gMaestraSAT" ADD COLUMN IF NOT EXISTS "TotalSAT" numeric(18, 2) NOT NULL DEFAULT 0;
+ALTER TABLE "gMaestraSAT" ADD COLUMN IF NOT EXISTS "EstatusSAT" integer NOT NULL DEFAULT 1;
+
+-- The check of each day, metadata against CFDIs of the company (issued and received). Estatus: 1 cuadrado,
+-- 0 no cuadrado, -3 sin comprobantes, -5 abierto (últimas 72 hrs); a day without a row is -1 sin datos.
+-- ValidadoCon: 0 UUID by UUID (its missing UUIDs are in CFDIsFaltantes), 1 by totals only (no list).
+CREATE TABLE IF NOT EXISTS "CuadresDiarios" (
+    "Fecha" date PRIMARY KEY,
+    "EmitidasMeta" integer NOT NULL DEFAULT 0,
+    "EmitidasCFDI" integer NOT NULL DEFAULT 0,
+    "RecibidasMeta" integer NOT NULL DEFAULT 0,
+    "RecibidasCFDI" integer NOT NULL DEFAULT 0,
+    "Estatus" integer NOT NULL DEFAULT 0,
+    "ValidadoCon" integer NOT NULL DEFAULT 0,
+    "FechaComprobacion" timestamp NOT NULL DEFAULT now()
+);
+
+-- The UUIDs a check found on one side only. Ubicacion: where it is missing ('CFDI' or 'Metadatos');
+-- TipoComprobante 'EMITIDO' or 'RECIBIDO'.
+CREATE TABLE IF NOT EXISTS "CFDIsFaltantes" (
+    "Id" serial PRIMARY KEY,
+    "Fecha" timestamp NOT NULL,
+    "UUID" varchar(50) NOT NULL,
+    "RFCEmisor" varchar(13),
+    "RFCReceptor" varchar(13),
+    "Ubicacion" varchar(20) NOT NULL,
+    "TipoComprobante" varchar(20) NOT NULL
+);
+
+-- Central database: the log of the daily checks of each project, the daily quota of UUID downloads from the SAT
+-- portal (ScrapingControl: what each company downloaded on a day) and its limit.
+CREATE TABLE IF NOT EXISTS "BitacoraCuadresDiarios" (
+    "Id" serial PRIMARY KEY,
+    "ProjectId" integer NOT NULL,
+    "FechaConsulta" timestamp NOT NULL DEFAULT now(),
+    "FechaInicial" timestamp,
+    "FechaFinal" timestamp,
+    "Usuario" varchar(20)
+);
+
+CREATE TABLE IF NOT EXISTS "ScrapingControl" (
+    "Id" serial PRIMARY KEY,
+    "CompanyId" integer NOT NULL,
+    "Fecha" date NOT NULL DEFAULT current_date,
+    "TotalDownloaded" integer NOT NULL DEFAULT 0,
+    UNIQUE ("CompanyId", "Fecha")
+);
+
+CREATE TABLE IF NOT EXISTS "AutomaticDownloadParams" (
+    "Id" serial PRIMARY KEY,
+    "LimiteCfdi" integer NOT NULL
+);
+
+ALTER TABLE "UUIDToDownload" ADD COLUMN IF NOT EXISTS "Downloaded" boolean NOT NULL DEFAULT false;

@@ -6,6 +6,7 @@ using SATProcessCore.EntityObjects.DownloadCenter;
 using SATProcessCore.EntityObjects.Enums.DownloadCenter;
 using ServerZeroCore.EntityObjects;
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
@@ -123,6 +124,40 @@ namespace SATProcessCore.BusinessLayer.DownloadCenter
             catch (Exception ex)
             {
                 throw new Exception("GetDocumentsSchedulingByIdAndGroup: " + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Los documentos de ese tipo ("CFDI" o "Metadatos") de la empresa (por su nombre) cuyo rango de descarga toca el rango
+        /// dado, con el estatus de la empresa en el documento. Columnas: NUM_DOC (numeric), FechaInicial, FechaFinal,
+        /// ExecutionDate, Status (double) y StatusTxt (su descripción).
+        /// </summary>
+        public DataTable GetDocumentsSchedulingByDates(DateTime startDate, DateTime endDate, string documentTypeName, string projectName)
+        {
+            try
+            {
+                DataTable table = SqlHelper.ExecuteDataTable(connectionString,
+                    @"SELECT CAST(d.""NUM_DOC"" AS numeric) AS ""NUM_DOC"", f.""FechaInicial"", f.""FechaFinal"", d.""ExecutionDate"",
+                             CAST(c.""Status"" AS double precision) AS ""Status"", CAST('' AS text) AS ""StatusTxt""
+                      FROM ""SchedulingDocuments"" d
+                      JOIN ""SchedulingCompanies"" c ON c.""SchedulingDocumentId"" = d.""NUM_DOC""
+                      JOIN ""DownloadCenterTemplateFields"" f ON f.""IdDocumentoProgramado"" = d.""NUM_DOC""
+                      LEFT JOIN ""DocumentTypes"" t ON t.""DocumentKey"" = d.""DocumentKey""
+                      WHERE (t.""Name"" = @type OR d.""DocumentKey"" = @type) AND c.""Company"" = @company
+                        AND f.""FechaInicial"" <= @end AND f.""FechaFinal"" >= @start
+                      ORDER BY d.""NUM_DOC""",
+                    SqlHelper.Parameter("type", documentTypeName), SqlHelper.Parameter("company", projectName),
+                    SqlHelper.Parameter("start", startDate.Date), SqlHelper.Parameter("end", endDate.Date.AddDays(1).AddSeconds(-1)));
+
+                List<string> descriptions = NASA.PROCNASA.Funciones.GetEnumDescriptions(typeof(eStatus));
+                table.Columns["StatusTxt"].ReadOnly = false;
+                foreach (DataRow row in table.Rows)
+                    row["StatusTxt"] = descriptions[Convert.ToInt32(row["Status"])];
+                return table;
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("GetDocumentsSchedulingByDates: " + ex.Message);
             }
         }
 

@@ -6,7 +6,7 @@ using System.Data;
 namespace SATProcessCore.BusinessLayer.Permissions
 {
     /// <summary>
-    /// Los metadatos del SAT guardados en la base de un proyecto (tabla gMaestraSAT).
+    /// Los metadatos del SAT guardados en la base de un proyecto (tabla MetadatosSAT).
     /// </summary>
     public class CLS_MetadatosSAT_BAL
     {
@@ -38,7 +38,7 @@ namespace SATProcessCore.BusinessLayer.Permissions
             {
                 DateTime today = DateTime.Today;
                 DateTime endDate = new DateTime(today.Year, today.Month, 1).AddSeconds(-1);
-                object first = SqlHelper.ExecuteScalar(connectionString, @"SELECT min(""FechaEmision"") FROM ""gMaestraSAT""");
+                object first = SqlHelper.ExecuteScalar(connectionString, @"SELECT min(""FechaEmision"") FROM ""MetadatosSAT""");
 
                 if (first != null)
                 {
@@ -61,6 +61,112 @@ namespace SATProcessCore.BusinessLayer.Permissions
             {
                 throw new Exception("GetHistoricalRangeByCompany: " + ex.Message);
             }
+        }
+
+        /// <summary>
+        /// El cuadre de cada día del rango, contado en la base del proyecto: los metadatos (MetadatosSAT) contra los CFDIs
+        /// (gMaestraSAT) emitidos y recibidos por la empresa (su RFC en Compania). Columnas: Fecha, Estatus, ValidadoCon,
+        /// EmitidasMeta, EmitidasCFDI, DiferenciaEmitidasMetaVsCFDI, RecibidasMeta, RecibidasCFDI,
+        /// DiferenciaRecibidasMetaVsCFDI, TotalMetadatos, TotalCFDI, TotalDiferencia. Con soloErrores, sólo los días no cuadrados.
+        /// </summary>
+        public DataTable GetSatMetadataVsCfidsGmaestra(DateTime startDate, DateTime endDate, string connectionString, bool soloErrores)
+        {
+            try
+            {
+                DataTable table = SqlHelper.ExecuteDataTable(string.IsNullOrWhiteSpace(connectionString) ? this.connectionString : connectionString,
+                    @"WITH rfc AS (SELECT (SELECT ""Rfc"" FROM ""Compania"" ORDER BY ""Id"" LIMIT 1) AS ""Rfc""),
+                          meta AS (SELECT CAST(m.""FechaEmision"" AS date) AS ""Dia"",
+                                          count(*) FILTER (WHERE m.""RFCEmisor"" = rfc.""Rfc"") AS ""Emitidas"",
+                                          count(*) FILTER (WHERE m.""RFCReceptor"" = rfc.""Rfc"") AS ""Recibidas""
+                                   FROM ""MetadatosSAT"" m, rfc
+                                   WHERE m.""FechaEmision"" >= CAST(@start AS date) AND m.""FechaEmision"" < CAST(@end AS date) + 1 GROUP BY 1),
+                          cfdi AS (SELECT CAST(g.""FechaFacturacionSAT"" AS date) AS ""Dia"",
+                                          count(*) FILTER (WHERE g.""RFCEmisorSAT"" = rfc.""Rfc"") AS ""Emitidas"",
+                                          count(*) FILTER (WHERE g.""RFCReceptorSAT"" = rfc.""Rfc"") AS ""Recibidas""
+                                   FROM ""gMaestraSAT"" g, rfc
+                                   WHERE g.""FechaFacturacionSAT"" >= CAST(@start AS date) AND g.""FechaFacturacionSAT"" < CAST(@end AS date) + 1 GROUP BY 1)
+                      SELECT CAST(d AS timestamp) AS ""Fecha"", 0 AS ""Estatus"", 0 AS ""ValidadoCon"",
+                             CAST(COALESCE(meta.""Emitidas"", 0) AS integer) AS ""EmitidasMeta"", CAST(COALESCE(cfdi.""Emitidas"", 0) AS integer) AS ""EmitidasCFDI"",
+                             CAST(COALESCE(meta.""Recibidas"", 0) AS integer) AS ""RecibidasMeta"", CAST(COALESCE(cfdi.""Recibidas"", 0) AS integer) AS ""RecibidasCFDI""
+                      FROM generate_series(CAST(@start AS date), CAST(@end AS date), interval '1 day') d
+                      LEFT JOIN meta ON meta.""Dia"" = CAST(d AS date) LEFT JOIN cfdi ON cfdi.""Dia"" = CAST(d AS date)
+                      ORDER BY 1",
+                    SqlHelper.Parameter("start", startDate), SqlHelper.Parameter("end", endDate));
+
+                table.Columns["Estatus"].ReadOnly = false;
+                foreach (DataRow row in table.Rows)
+                    row["Estatus"] = GetEstatusDia(Convert.ToDateTime(row["Fecha"]), (int)row["EmitidasMeta"], (int)row["EmitidasCFDI"], (int)row["RecibidasMeta"], (int)row["RecibidasCFDI"]);
+
+                return AddDiferencias(soloErrores ? Errores(table) : table);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("GetSatMetadataVsCfidsGmaestra: " + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Los UUIDs del rango que están de un solo lado: metadatos sin su CFDI (Ubicacion "CFDI") y CFDIs sin su metadato
+        /// (Ubicacion "Metadatos"), emitidos o recibidos por la empresa. Columnas: Fecha, UUID, RFCEmisor, RFCReceptor,
+        /// Ubicacion, TipoComprobante ("EMITIDO"/"RECIBIDO").
+        /// </summary>
+        public DataTable GetMissingCfdis(DateTime startDate, DateTime endDate, string connectionString)
+        {
+            try
+            {
+                return SqlHelper.ExecuteDataTable(string.IsNullOrWhiteSpace(connectionString) ? this.connectionString : connectionString,
+                    @"WITH rfc AS (SELECT (SELECT ""Rfc"" FROM ""Compania"" ORDER BY ""Id"" LIMIT 1) AS ""Rfc"")
+                      SELECT m.""FechaEmision"" AS ""Fecha"", m.""UUID"", m.""RFCEmisor"", m.""RFCReceptor"", CAST('CFDI' AS varchar(20)) AS ""Ubicacion"",
+                             CAST(CASE WHEN m.""RFCEmisor"" = rfc.""Rfc"" THEN 'EMITIDO' ELSE 'RECIBIDO' END AS varchar(20)) AS ""TipoComprobante""
+                      FROM ""MetadatosSAT"" m, rfc
+                      WHERE m.""FechaEmision"" BETWEEN @start AND @end AND (m.""RFCEmisor"" = rfc.""Rfc"" OR m.""RFCReceptor"" = rfc.""Rfc"")
+                        AND NOT EXISTS (SELECT 1 FROM ""gMaestraSAT"" g WHERE upper(g.""UUIDSAT"") = upper(m.""UUID""))
+                      UNION ALL
+                      SELECT g.""FechaFacturacionSAT"", g.""UUIDSAT"", g.""RFCEmisorSAT"", g.""RFCReceptorSAT"", CAST('Metadatos' AS varchar(20)),
+                             CAST(CASE WHEN g.""RFCEmisorSAT"" = rfc.""Rfc"" THEN 'EMITIDO' ELSE 'RECIBIDO' END AS varchar(20))
+                      FROM ""gMaestraSAT"" g, rfc
+                      WHERE g.""FechaFacturacionSAT"" BETWEEN @start AND @end AND (g.""RFCEmisorSAT"" = rfc.""Rfc"" OR g.""RFCReceptorSAT"" = rfc.""Rfc"")
+                        AND NOT EXISTS (SELECT 1 FROM ""MetadatosSAT"" m WHERE upper(m.""UUID"") = upper(g.""UUIDSAT""))
+                      ORDER BY 1, 2",
+                    SqlHelper.Parameter("start", startDate), SqlHelper.Parameter("end", endDate));
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("GetMissingCfdis: " + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// El estatus de un día: -3 sin comprobantes de ningún lado, 1 cuadrado (emitidos y recibidos iguales), -5 abierto
+        /// cuando no cuadra pero es de las últimas 72 horas (el servicio aún descarga), 0 no cuadrado.
+        /// </summary>
+        public static int GetEstatusDia(DateTime fecha, int emitidasMeta, int emitidasCFDI, int recibidasMeta, int recibidasCFDI)
+        {
+            if (emitidasMeta + emitidasCFDI + recibidasMeta + recibidasCFDI == 0)
+                return -3;
+            if (emitidasMeta == emitidasCFDI && recibidasMeta == recibidasCFDI)
+                return 1;
+            return fecha.Date > DateTime.Today.AddDays(-3) ? -5 : 0;
+        }
+
+        /// <summary>Los días no cuadrados (Estatus 0) de la tabla.</summary>
+        public static DataTable Errores(DataTable table)
+        {
+            DataTable errores = table.Clone();
+            foreach (DataRow row in table.Select("Estatus = 0"))
+                errores.ImportRow(row);
+            return errores;
+        }
+
+        /// <summary>Agrega las diferencias (metadatos menos CFDIs) y los totales de cada día.</summary>
+        public static DataTable AddDiferencias(DataTable table)
+        {
+            table.Columns.Add("DiferenciaEmitidasMetaVsCFDI", typeof(int), "EmitidasMeta - EmitidasCFDI");
+            table.Columns.Add("DiferenciaRecibidasMetaVsCFDI", typeof(int), "RecibidasMeta - RecibidasCFDI");
+            table.Columns.Add("TotalMetadatos", typeof(int), "EmitidasMeta + RecibidasMeta");
+            table.Columns.Add("TotalCFDI", typeof(int), "EmitidasCFDI + RecibidasCFDI");
+            table.Columns.Add("TotalDiferencia", typeof(int), "TotalMetadatos - TotalCFDI");
+            return table;
         }
 
         #endregion

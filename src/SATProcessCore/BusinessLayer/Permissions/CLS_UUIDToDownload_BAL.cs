@@ -47,6 +47,26 @@ namespace SATProcessCore.BusinessLayer.Permissions
             }
         }
 
+        /// <summary>
+        /// Los UUIDs de los documentos que se ejecutan hoy, ya descargados (true) o aún por descargar (false).
+        /// </summary>
+        public int GetUUIDsToDownloadToDay(bool downloaded)
+        {
+            try
+            {
+                return Convert.ToInt32(SqlHelper.ExecuteScalar(connectionString,
+                    @"SELECT count(*) FROM ""UUIDToDownload"" u
+                      JOIN ""DownloadCenterTemplateFields"" t ON t.""Id"" = u.""IdTemplateFields""
+                      JOIN ""SchedulingDocuments"" d ON d.""NUM_DOC"" = t.""IdDocumentoProgramado""
+                      WHERE d.""ExecutionDate"" >= current_date AND d.""ExecutionDate"" < current_date + 1 AND u.""Downloaded"" = @downloaded",
+                    SqlHelper.Parameter("downloaded", downloaded)));
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("GetUUIDsToDownloadToDay: " + ex.Message);
+            }
+        }
+
         #endregion
     }
 }

@@ -51,6 +51,14 @@ namespace SATProcessCore.BusinessLayer.SATWSProcess
             return project.EbookConnectionString;
         }
 
+        /// <summary>La cadena de conexión de la base eBook del proyecto, según la fuente de permisos dada.</summary>
+        public static string getConneccion(int projectId, CLS_ProjectPermissionFactory_BAL.eSourceData sourceData)
+        {
+            Project project = CLS_ProjectPermissionFactory_BAL.GetPermissionsInstance(sourceData).GetProjectById(projectId)
+                ?? throw new Exception($"No existe el proyecto {projectId}.");
+            return project.EbookConnectionString;
+        }
+
         /// <summary>Las solicitudes SAT, en la base del proyecto, de las solicitudes de usuario dadas (IdInterno separados por comas).</summary>
         public List<CLS_SolicitudInfo> getSolicitudMultiEmpresabyIdsGenerico(string idsGenerico, int projectId)
         {

@@ -3,11 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using LORVAVEX.PROCNASA.Controls;
+using NASA.PROCNASA.Controls;
 using DevExpress.XtraBars.Ribbon;
-using LORVAVEX.PROCNASA.GLOBAL;
+using NASA.PROCNASA.GLOBAL;
 using DevExpress.XtraGrid.Columns;
-using LORVAVEX.PROCNASA.BackgroundTask;
+using NASA.PROCNASA.BackgroundTask;
 using System.Data;
 using System.Threading;
 using SATProcessCore.BusinessLayer.SATProcess;
@@ -31,7 +31,7 @@ namespace SATProcessWinForm.Forms.SATWSProcess
 {
     public class xANC520010 : LORVAVEX.MINETRA.WinForms.eBookGeneralRibbonForm
     {
-        private LORVAVEX.PROCNASA.BackgroundTask.CLS_BackgroundCallBack CallBack;
+        private NASA.PROCNASA.BackgroundTask.CLS_BackgroundCallBack CallBack;
         private CTRL_LoadingSplash LoadingSplash;
         private int idProject;
         private string NameProject;
@@ -134,11 +134,11 @@ namespace SATProcessWinForm.Forms.SATWSProcess
                 string result = string.Empty;
                 string _message = string.Empty;
 
-                SATProcessCore.EntityObjects.Permissions.ProjectPermission prj_perm = permission.GetByUserInitials(LORVAVEX.PROCNASA.GLOBAL.gUsuario.Iniciales, string.Empty);
+                SATProcessCore.EntityObjects.Permissions.ProjectPermission prj_perm = permission.GetByUserInitials(NASA.PROCNASA.GLOBAL.gUsuario.Iniciales, string.Empty);
                 SATProcessCore.EntityObjects.Management.ProjectConfig projectConfig = prj_perm.ProjectConfig;
 
                 if (IsCentral)
-                    result = SATProcessCore.Global.Funciones.VerifyConnection(true, true, true, LORVAVEX.PROCNASA.GLOBAL.CONFIG.SystemConnectionString);
+                    result = SATProcessCore.Global.Funciones.VerifyConnection(true, true, true, NASA.PROCNASA.GLOBAL.CONFIG.SystemConnectionString);
                 else
                     result = SATProcessCore.Global.Funciones.VerifyConnection(projectConfig.IsCentral, projectConfig.Monitored, projectConfig.HasSatProcess, projectConfig.CentralConnectionString);
 
@@ -149,7 +149,7 @@ namespace SATProcessWinForm.Forms.SATWSProcess
                     return;
                 }
 
-                this.CentralConnectionString = IsCentral ? LORVAVEX.PROCNASA.GLOBAL.CONFIG.SystemConnectionString : prj_perm.ProjectConfig.CentralConnectionString;
+                this.CentralConnectionString = IsCentral ? NASA.PROCNASA.GLOBAL.CONFIG.SystemConnectionString : prj_perm.ProjectConfig.CentralConnectionString;
                 _message = IsCentral ? string.Empty : (permission is CLS_ProjectPermissionABCP_BAL ? Funciones.VerifyVersion(prj_perm) : string.Empty);
 
                 if (!string.IsNullOrWhiteSpace(_message))
@@ -826,7 +826,7 @@ namespace SATProcessWinForm.Forms.SATWSProcess
             }));
         }
 
-        void CallBack_GralCallBack(object sender, LORVAVEX.PROCNASA.BackgroundTask.CLS_BackgroundResponse e)
+        void CallBack_GralCallBack(object sender, NASA.PROCNASA.BackgroundTask.CLS_BackgroundResponse e)
         {
             try
             {

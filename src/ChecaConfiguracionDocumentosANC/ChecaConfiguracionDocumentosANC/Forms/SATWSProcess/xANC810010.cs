@@ -4,11 +4,11 @@ using DevExpress.Utils;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer.DefaultBooks;
-using NASA.CONSOFT.Reporting;
-using NASA.CONSOFT.WinForms;
-using NASA.CONSOFT.WinForms.Common.Classes;
-using NASA.CONSOFT.WinForms.Common.Controls;
+using LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer.DefaultBooks;
+using LORVAVEX.MINETRA.Reporting;
+using LORVAVEX.MINETRA.WinForms;
+using LORVAVEX.MINETRA.WinForms.Common.Classes;
+using LORVAVEX.MINETRA.WinForms.Common.Controls;
 using NASA.PROCNASA;
 using NASA.PROCNASA.BackgroundTask;
 using NASA.PROCNASA.Controls;
@@ -34,6 +34,8 @@ using System.Data;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using GLOBAL = NASA.PROCNASA.GLOBAL;
+using Funciones = SATProcessCore.Global.Funciones;
 
 #endregion
 
@@ -362,7 +364,7 @@ namespace SATProcessWinForm.Forms.SATWSProcess
                 CallBack.FireEvent(new CLS_BackgroundResponseInfo
                 {
                     StepCustom = "ERROR",
-                    MssgError = "ProcessSaveDocument: " + ex.Message
+                    MssgGral = "ProcessSaveDocument: " + ex.Message
                 });
             }
             finally

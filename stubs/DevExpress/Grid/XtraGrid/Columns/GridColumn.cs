@@ -76,8 +76,21 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumnSummaryItemCollection Summary { get; }
         public UnboundColumnType UnboundType { get; set; }
         public string FieldNameSortGroup { get; set; }
-        public ColumnGroupInterval GroupInterval { get; set; }
-        public int GroupIndex { get; set; } = -1;
+        private ColumnGroupInterval groupInterval;
+        private int groupIndex = -1;
+
+        public ColumnGroupInterval GroupInterval
+        {
+            get => groupInterval;
+            set { groupInterval = value; View?.OnGroupingChanged(); }
+        }
+
+        /// <summary>Level of this column among the grouping columns; -1 when it does not group.</summary>
+        public int GroupIndex
+        {
+            get => groupIndex;
+            set { groupIndex = value; View?.OnGroupingChanged(); }
+        }
 
         public ColumnSortOrder SortOrder
         {
@@ -95,12 +108,12 @@ namespace DevExpress.XtraGrid.Columns
             Summary = new GridColumnSummaryItemCollection(this);
         }
 
-        /// <summary>Groups the view by this column (grouping is not drawn; the group count is kept).</summary>
+        /// <summary>Groups the view by this column at the next level (grouping is not drawn; the group count is kept).</summary>
         public void Group()
         {
             if (GroupIndex >= 0 || View == null) return;
-            GroupIndex = View.GroupCount;
             View.GroupCount++;
+            GroupIndex = View.GroupCount - 1;
         }
 
         internal void SetSortOrderSilently(ColumnSortOrder order)

@@ -76,6 +76,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Gives the view its rows: a DataTable, a DataView or a list (null empties it).</summary>
         internal void SetData(object data)
         {
+            groupTree = null;
             if (rows != null) rows.ListChanged -= OnRowsListChanged;
             bool hadSelection = selected.Count > 0;
             selected.Clear();
@@ -139,6 +140,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void OnRowsListChanged(object sender, ListChangedEventArgs e)
         {
+            groupTree = null;
             RecalculateSummaries();
         }
 
@@ -278,20 +280,111 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         // ---- grouping (not drawn: rows are shown flat) ----
+        // The columns with a GroupIndex group the rows as they stand: each run of consecutive rows with the same value
+        // (by the column's GroupInterval) under its parent is a group. Group rows get handles -1, -2, ... depth first;
+        // InvalidRowHandle stands for the root, whose children are the top groups (or the rows, when not grouped).
+
+        private List<GroupNode> groupTree;
+
+        private sealed class GroupNode
+        {
+            public int Handle;
+            public int Level;
+            public int FirstRow;
+            public int RowCount;
+            public List<GroupNode> Children;
+        }
 
         public bool IsGroupRow(int rowHandle) => rowHandle < 0 && rowHandle != InvalidRowHandle;
-        public int GetRowLevel(int rowHandle) => rowHandle >= 0 ? GroupCount : 0;
-        public int GetChildRowCount(int groupRowHandle) => 0;
-        public int GetChildRowHandle(int groupRowHandle, int childIndex) => InvalidRowHandle;
+        public int GetRowLevel(int rowHandle) => rowHandle >= 0 ? GroupCount : FindGroup(rowHandle)?.Level ?? 0;
         public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }
         public void ExpandGroupLevel(int level) { }
         public void BestFitColumns() { }
 
+        /// <summary>The children of a group row (or of the root, InvalidRowHandle): its subgroups, else its data rows.</summary>
+        public int GetChildRowCount(int groupRowHandle)
+        {
+            if (groupRowHandle == InvalidRowHandle) return GroupTree()?.Count ?? RowCount;
+            GroupNode node = FindGroup(groupRowHandle);
+            return node == null ? 0 : node.Children?.Count ?? node.RowCount;
+        }
+
+        public int GetChildRowHandle(int groupRowHandle, int childIndex)
+        {
+            List<GroupNode> top = GroupTree();
+            GroupNode node = groupRowHandle == InvalidRowHandle ? null : FindGroup(groupRowHandle);
+            if (groupRowHandle == InvalidRowHandle && top == null) return childIndex >= 0 && childIndex < RowCount ? childIndex : InvalidRowHandle;
+            List<GroupNode> children = groupRowHandle == InvalidRowHandle ? top : node?.Children;
+            if (children != null) return childIndex >= 0 && childIndex < children.Count ? children[childIndex].Handle : InvalidRowHandle;
+            return node != null && childIndex >= 0 && childIndex < node.RowCount ? node.FirstRow + childIndex : InvalidRowHandle;
+        }
+
         public void ClearGrouping()
         {
             foreach (GridColumn column in Columns) column.GroupIndex = -1;
             GroupCount = 0;
+            OnGroupingChanged();
+        }
+
+        internal void OnGroupingChanged()
+        {
+            groupTree = null;
+            RecalculateSummaries();
+        }
+
+        private List<GroupNode> GroupTree()
+        {
+            if (groupTree != null) return groupTree;
+            List<GridColumn> groupColumns = Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList();
+            if (groupColumns.Count == 0) return null;
+            int handle = 0;
+            List<GroupNode> Build(int level, int first, int count)
+            {
+                var nodes = new List<GroupNode>();
+                int row = first;
+                while (row < first + count)
+                {
+                    object key = GroupKey(groupColumns[level], row);
+                    int end = row + 1;
+                    while (end < first + count && Equals(GroupKey(groupColumns[level], end), key)) end++;
+                    var node = new GroupNode { Handle = --handle, Level = level, FirstRow = row, RowCount = end - row };
+                    nodes.Add(node);
+                    if (level + 1 < groupColumns.Count) node.Children = Build(level + 1, row, end - row);
+                    row = end;
+                }
+                return nodes;
+            }
+            return groupTree = Build(0, 0, RowCount);
+        }
+
+        private object GroupKey(GridColumn column, int rowHandle)
+        {
+            object value = GetRowCellValue(rowHandle, column.FieldName);
+            if (!(value is DateTime date)) return value;
+            switch (column.GroupInterval)
+            {
+                case ColumnGroupInterval.DateYear: return date.Year;
+                case ColumnGroupInterval.DateMonth: return new DateTime(date.Year, date.Month, 1);
+                case ColumnGroupInterval.Date:
+                case ColumnGroupInterval.Default: return date.Date;
+                default: return date;
+            }
+        }
+
+        private GroupNode FindGroup(int groupRowHandle)
+        {
+            GroupNode Find(List<GroupNode> nodes)
+            {
+                foreach (GroupNode node in nodes ?? new List<GroupNode>())
+                {
+                    if (node.Handle == groupRowHandle) return node;
+                    GroupNode found = Find(node.Children);
+                    if (found != null) return found;
+                }
+                return null;
+            }
+            return IsGroupRow(groupRowHandle) ? Find(GroupTree()) : null;
         }
 
         // ---- sort and filter ----
@@ -325,6 +418,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>SortInfo becomes the DataView sort, ActiveFilterString its row filter (table data only).</summary>
         private void ApplySortAndFilterCore()
         {
+            groupTree = null;
             if (rows == null) return;
             DataColumnCollection tableColumns = rows.Table.Columns;
             var sort = new List<string>();
@@ -497,7 +591,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 foreach (GridSummaryItem item in column.Summary)
                 {
-                    item.SummaryValue = ComputeSummary(item, 0);
+                    item.SummaryValue = ComputeSummary(item, InvalidRowHandle);
                     any = true;
                 }
             }
@@ -515,9 +609,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             return values;
         }
 
+        /// <summary>A footer summary (groupRowHandle InvalidRowHandle) over every row, a group summary over the group's rows.</summary>
         private object ComputeSummary(GridSummaryItem item, int groupRowHandle)
         {
-            int count = RowCount;
+            GroupNode group = FindGroup(groupRowHandle);
+            int first = group?.FirstRow ?? 0;
+            int count = group?.RowCount ?? RowCount;
             if (item.SummaryType == SummaryItemType.Custom)
             {
                 var e = new CustomSummaryEventArgs
@@ -529,7 +626,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 };
                 CustomSummaryCalculate?.Invoke(this, e);
                 e.SummaryProcess = CustomSummaryProcess.Calculate;
-                for (int i = 0; i < count; i++)
+                for (int i = first; i < first + count; i++)
                 {
                     e.RowHandle = i;
                     e.FieldValue = GetRowCellValue(i, item.FieldName);
@@ -545,7 +642,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (item.SummaryType == SummaryItemType.None) return null;
 
             var values = new List<object>();
-            for (int i = 0; i < count; i++)
+            for (int i = first; i < first + count; i++)
             {
                 object value = GetRowCellValue(i, item.FieldName);
                 if (value != null && value != DBNull.Value) values.Add(value);
