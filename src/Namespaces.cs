@@ -19,3 +19,5 @@ namespace LORVAVEX.MINETRA.Reporting { }
 namespace SATProcessCore.Communication.Extraction { }
 namespace SATProcessCore.EntityObjects.Enums.Extraction { }
 namespace SATProcessCore.EntityObjects.Utilities.ProjectConfiguration { }
+namespace SATProcessCore.BusinessLayer.DownloadCenter.Calculations { }
+namespace SATProcessCore.EntityObjects.DownloadCenter.Calculations { }
