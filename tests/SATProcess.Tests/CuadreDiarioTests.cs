@@ -255,7 +255,7 @@ namespace SATProcess.Tests
         public void Comprobar_dias_checks_each_day_uuid_by_uuid_and_the_screen_shows_the_new_last_query()
         {
             DateTime today = DateTime.Today;
-            TestDb.Execute(@"INSERT INTO ""MetadatosSAT"" (""UUID"", ""FechaEmision"", ""RFCEmisor"", ""RFCReceptor"") VALUES
+            TestDb.Execute(@"INSERT INTO ""MetadatosSAT"" (""UUID"", ""FechaEmision"", ""RfcEmisor"", ""RfcReceptor"") VALUES
                     ('U-A', @p0, 'AAA010101AAA', 'XXX'), ('U-B', @p1, 'YYY', 'AAA010101AAA');
                 INSERT INTO ""gMaestraSAT"" (""UUIDSAT"", ""FechaFacturacionSAT"", ""RFCEmisorSAT"", ""RFCReceptorSAT"") VALUES
                     ('u-a', @p0, 'AAA010101AAA', 'XXX'), ('U-C', @p2, 'AAA010101AAA', 'XXX')",

@@ -339,8 +339,8 @@ CREATE TABLE IF NOT EXISTS "gMaestraSAT" (
 -- Daily reconciliation (xANC520010 Cuadre diario, xANC810010 CFDIs Faltantes, xANC820010 Comprobar días).
 -- Project (eBook) database: what the SATProcess Service downloads and checks. MetadatosSAT: the SAT's list of
 -- invoices; Estatus 1 vigente, 0 cancelado (likewise EstatusSAT of the CFDIs in gMaestraSAT).
-ALTER TABLE "MetadatosSAT" ADD COLUMN IF NOT EXISTS "RFCEmisor" varchar(13);
-ALTER TABLE "MetadatosSAT" ADD COLUMN IF NOT EXISTS "RFCReceptor" varchar(13);
+ALTER TABLE "MetadatosSAT" ADD COLUMN IF NOT EXISTS "RfcEmisor" varchar(13);
+ALTER TABLE "MetadatosSAT" ADD COLUMN IF NOT EXISTS "RfcReceptor" varchar(13);
 ALTER TABLE "MetadatosSAT" ADD COLUMN IF NOT EXISTS "Total" numeric(18, 2) NOT NULL DEFAULT 0;
 ALTER TABLE "MetadatosSAT" ADD COLUMN IF NOT EXISTS "Estatus" integer NOT NULL DEFAULT 1;
 ALTER TABLE "gMaestraSAT" ADD COLUMN IF NOT EXISTS "TotalSAT" numeric(18, 2) NOT NULL DEFAULT 0;

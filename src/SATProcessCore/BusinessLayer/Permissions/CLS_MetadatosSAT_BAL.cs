@@ -76,8 +76,8 @@ namespace SATProcessCore.BusinessLayer.Permissions
                 DataTable table = SqlHelper.ExecuteDataTable(string.IsNullOrWhiteSpace(connectionString) ? this.connectionString : connectionString,
                     @"WITH rfc AS (SELECT (SELECT ""Rfc"" FROM ""Compania"" ORDER BY ""Id"" LIMIT 1) AS ""Rfc""),
                           meta AS (SELECT CAST(m.""FechaEmision"" AS date) AS ""Dia"",
-                                          count(*) FILTER (WHERE m.""RFCEmisor"" = rfc.""Rfc"") AS ""Emitidas"",
-                                          count(*) FILTER (WHERE m.""RFCReceptor"" = rfc.""Rfc"") AS ""Recibidas""
+                                          count(*) FILTER (WHERE m.""RfcEmisor"" = rfc.""Rfc"") AS ""Emitidas"",
+                                          count(*) FILTER (WHERE m.""RfcReceptor"" = rfc.""Rfc"") AS ""Recibidas""
                                    FROM ""MetadatosSAT"" m, rfc
                                    WHERE m.""FechaEmision"" >= CAST(@start AS date) AND m.""FechaEmision"" < CAST(@end AS date) + 1 GROUP BY 1),
                           cfdi AS (SELECT CAST(g.""FechaFacturacionSAT"" AS date) AS ""Dia"",
@@ -116,10 +116,10 @@ namespace SATProcessCore.BusinessLayer.Permissions
             {
                 return SqlHelper.ExecuteDataTable(string.IsNullOrWhiteSpace(connectionString) ? this.connectionString : connectionString,
                     @"WITH rfc AS (SELECT (SELECT ""Rfc"" FROM ""Compania"" ORDER BY ""Id"" LIMIT 1) AS ""Rfc"")
-                      SELECT m.""FechaEmision"" AS ""Fecha"", m.""UUID"", m.""RFCEmisor"", m.""RFCReceptor"", CAST('CFDI' AS varchar(20)) AS ""Ubicacion"",
-                             CAST(CASE WHEN m.""RFCEmisor"" = rfc.""Rfc"" THEN 'EMITIDO' ELSE 'RECIBIDO' END AS varchar(20)) AS ""TipoComprobante""
+                      SELECT m.""FechaEmision"" AS ""Fecha"", m.""UUID"", m.""RfcEmisor"" AS ""RFCEmisor"", m.""RfcReceptor"" AS ""RFCReceptor"", CAST('CFDI' AS varchar(20)) AS ""Ubicacion"",
+                             CAST(CASE WHEN m.""RfcEmisor"" = rfc.""Rfc"" THEN 'EMITIDO' ELSE 'RECIBIDO' END AS varchar(20)) AS ""TipoComprobante""
                       FROM ""MetadatosSAT"" m, rfc
-                      WHERE m.""FechaEmision"" BETWEEN @start AND @end AND (m.""RFCEmisor"" = rfc.""Rfc"" OR m.""RFCReceptor"" = rfc.""Rfc"")
+                      WHERE m.""FechaEmision"" BETWEEN @start AND @end AND (m.""RfcEmisor"" = rfc.""Rfc"" OR m.""RfcReceptor"" = rfc.""Rfc"")
                         AND NOT EXISTS (SELECT 1 FROM ""gMaestraSAT"" g WHERE upper(g.""UUIDSAT"") = upper(m.""UUID""))
                       UNION ALL
                       SELECT g.""FechaFacturacionSAT"", g.""UUIDSAT"", g.""RFCEmisorSAT"", g.""RFCReceptorSAT"", CAST('Metadatos' AS varchar(20)),
