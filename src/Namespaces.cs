@@ -13,6 +13,11 @@ namespace NASA.PROCNASA.EntityObjects { }
 namespace NASA.PROCNASA.Tools { }
 namespace SATProcessCore.DataAccessLayer.SATProcess.EntityCollections { }
 namespace SATProcessCore.EntityObjects.DownloadCenters { }
+namespace LORVAVEX.MINETRA.WinForms.Common.Controls { }
+namespace LORVAVEX.MINETRA.Reporting { }
+namespace SATProcessCore.Communication.Extraction { }
+namespace SATProcessCore.EntityObjects.Enums.Extraction { }
+namespace SATProcessCore.EntityObjects.Utilities.ProjectConfiguration { }
 namespace SATProcessCore.BusinessLayer.DownloadCenter.Calculations { }
 namespace SATProcessCore.EntityObjects.DownloadCenter.Calculations { }
 // Namespaces that first-commit files import but that hold nothing of this program.

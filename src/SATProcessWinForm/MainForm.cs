@@ -28,6 +28,7 @@ namespace SATProcessWinForm
             AddScreen("Solicitudes de descargas", () => new Forms.SATWSProcess.xANC710010());
             AddScreen("Calendario", () => new Forms.xSPR100010());
             AddScreen("Asistente de configuración del servicio", () => new Forms.Asistente.xSPC500012());
+            AddScreen("Cuadre diario", () => new Forms.SATWSProcess.xANC520010());
         }
 
         private void AddScreen(string caption, Func<Form> createForm)

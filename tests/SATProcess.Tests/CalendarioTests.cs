@@ -163,7 +163,7 @@ namespace SATProcess.Tests
         /// <summary>Sets the service's state ("Running", "Stopped"; null: not installed).</summary>
         public static void Service(string state)
         {
-            ServiceControl.ServiceController.StateFolder = Path.Combine(Path.GetTempPath(), "satprocess-tests-services");
+            ServiceControl.ServiceController.StateFolder = Path.Combine(Path.GetTempPath(), "satprocess-tests-services-" + System.Diagnostics.Process.GetCurrentProcess().Id);
             Directory.CreateDirectory(ServiceControl.ServiceController.StateFolder);
             string file = Path.Combine(ServiceControl.ServiceController.StateFolder, "SATProcess Service.state");
             if (state == null)

@@ -484,8 +484,8 @@ ALTER TABLE "DefaultDocumentTypeSchedules" ADD COLUMN IF NOT EXISTS "DefaultVouc
 CREATE TABLE IF NOT EXISTS "AutomaticDownloadParams" (
     "Id" serial PRIMARY KEY,
     "LimiteCfdi" integer NOT NULL,
-    "LimiteSolicitud" integer NOT NULL,
-    "TotalDivisiones" integer NOT NULL
+    "LimiteSolicitud" integer NOT NULL DEFAULT 0,
+    "TotalDivisiones" integer NOT NULL DEFAULT 0
 );
 
 -- Project (eBook) database: where the project documents are downloaded.
@@ -495,3 +495,43 @@ CREATE TABLE IF NOT EXISTS "GeneralConfig" (
     "FolderFacturasRecibidas" text,
     "DownloadZipPath" text
 );
+
+ALTER TABLE "MetadatosSAT" ADD COLUMN IF NOT EXISTS "Total" numeric(18, 2) NOT NULL DEFAULT 0;
+ALTER TABLE "MetadatosSAT" ADD COLUMN IF NOT EXISTS "Estatus" integer NOT NULL DEFAULT 1;
+ALTER TABLE "gMaestraSAT" ADD COLUMN IF NOT EXISTS "TotalSAT" numeric(18, 2) NOT NULL DEFAULT 0;
+ALTER TABLE "gMaestraSAT" ADD COLUMN IF NOT EXISTS "EstatusSAT" integer NOT NULL DEFAULT 1;
+-- The check of each day, metadata against CFDIs of the company (issued and received). Estatus: 1 cuadrado,
+-- 0 no cuadrado, -3 sin comprobantes, -5 abierto (últimas 72 hrs); a day without a row is -1 sin datos.
+-- ValidadoCon: 0 UUID by UUID (its missing UUIDs are in CFDIsFaltantes), 1 by totals only (no list).
+ALTER TABLE "CuadresDiarios" ADD COLUMN IF NOT EXISTS "Estatus" integer NOT NULL DEFAULT 0;
+ALTER TABLE "CuadresDiarios" ADD COLUMN IF NOT EXISTS "ValidadoCon" integer NOT NULL DEFAULT 0;
+ALTER TABLE "CuadresDiarios" ADD COLUMN IF NOT EXISTS "FechaComprobacion" timestamp NOT NULL DEFAULT now();
+-- The UUIDs a check found on one side only. Ubicacion: where it is missing (CFDI or Metadatos);
+-- TipoComprobante EMITIDO or RECIBIDO.
+CREATE TABLE IF NOT EXISTS "CFDIsFaltantes" (
+    "Id" serial PRIMARY KEY,
+    "Fecha" timestamp NOT NULL,
+    "UUID" varchar(50) NOT NULL,
+    "RFCEmisor" varchar(13),
+    "RFCReceptor" varchar(13),
+    "Ubicacion" varchar(20) NOT NULL,
+    "TipoComprobante" varchar(20) NOT NULL
+);
+-- Central database: the log of the daily checks of each project, the daily quota of UUID downloads from the SAT
+-- portal (ScrapingControl: what each company downloaded on a day) and its limit.
+CREATE TABLE IF NOT EXISTS "BitacoraCuadresDiarios" (
+    "Id" serial PRIMARY KEY,
+    "ProjectId" integer NOT NULL,
+    "FechaConsulta" timestamp NOT NULL DEFAULT now(),
+    "FechaInicial" timestamp,
+    "FechaFinal" timestamp,
+    "Usuario" varchar(20)
+);
+CREATE TABLE IF NOT EXISTS "ScrapingControl" (
+    "Id" serial PRIMARY KEY,
+    "CompanyId" integer NOT NULL,
+    "Fecha" date NOT NULL DEFAULT current_date,
+    "TotalDownloaded" integer NOT NULL DEFAULT 0,
+    UNIQUE ("CompanyId", "Fecha")
+);
+ALTER TABLE "UUIDToDownload" ADD COLUMN IF NOT EXISTS "Downloaded" boolean NOT NULL DEFAULT false;
