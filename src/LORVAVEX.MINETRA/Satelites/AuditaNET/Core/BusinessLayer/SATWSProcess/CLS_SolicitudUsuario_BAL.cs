@@ -169,8 +169,11 @@ namespace LORVAVEX.MINETRA.Satelites.AuditaNET.Core.BusinessLayer.SATWSProcess
         {
             try
             {
-                if (string.IsNullOrWhiteSpace(request.IdInterno))
-                    request.IdInterno = "SU-" + SqlHelper.ExecuteScalar(connectionString, @"SELECT nextval('""SolicitudesUsuario_IdInterno_seq""')");
+                // Un IdInterno nuevo que ninguna solicitud de esta base use ya (las que registra el servicio traen el suyo).
+                while (string.IsNullOrWhiteSpace(request.IdInterno))
+                    request.IdInterno = (string)SqlHelper.ExecuteScalar(connectionString,
+                        @"SELECT id FROM (SELECT 'SU-' || nextval('""SolicitudesUsuario_IdInterno_seq""') AS id) n
+                          WHERE NOT EXISTS (SELECT 1 FROM ""SolicitudesUsuario"" WHERE ""IdInterno"" = n.id)");
 
                 SqlHelper.ExecuteNonQuery(connectionString,
                     @"INSERT INTO ""SolicitudesUsuario"" (""IdInterno"", ""IdProject"", ""NombreProyecto"", ""FechaInicial"", ""FechaFinal"", ""TipoComprobante"",
