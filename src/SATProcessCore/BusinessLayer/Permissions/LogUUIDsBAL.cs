@@ -1,49 +1,12 @@
-using NASA.PROCNASA.DataAccess;
-using NASA.PROCNASA.GLOBAL;
-using System;
-using System.Data;
-
 namespace SATProcessCore.BusinessLayer.Permissions
 {
     /// <summary>
     /// Bitácora de la descarga por lista de UUIDs (tabla LogUUIDs de la base central).
     /// </summary>
-    public class LogUUIDsBAL
+    public class LogUUIDsBAL : SchedulingDocumentLogBAL
     {
-        #region Fields
-
-        private readonly string connectionString;
-
-        #endregion
-
-        #region Constructors
-
-        public LogUUIDsBAL(string connectionString)
+        public LogUUIDsBAL(string connectionString) : base(connectionString, "LogUUIDs", "ExecutionStartDate")
         {
-            this.connectionString = string.IsNullOrWhiteSpace(connectionString) ? CONFIG.SystemConnectionString : connectionString;
         }
-
-        #endregion
-
-        #region Methods
-
-        /// <summary>Los pasos del documento programado: NUM_DOC, RFC, ExecutionStartDate, ErrorMessage, DescriptionStep, NumberAttempt, LogType.</summary>
-        public DataTable GetLogBySchedulingDocumentId(int schedulingDocumentId)
-        {
-            try
-            {
-                return SqlHelper.ExecuteDataTable(connectionString,
-                    @"SELECT CAST(""SchedulingDocumentId"" AS numeric) AS ""NUM_DOC"", ""RFC"", ""ExecutionStartDate"", ""ErrorMessage"", ""DescriptionStep"",
-                             CAST(""NumberAttempt"" AS double precision) AS ""NumberAttempt"", ""LogType""
-                      FROM ""LogUUIDs"" WHERE ""SchedulingDocumentId"" = @doc ORDER BY ""Id""",
-                    SqlHelper.Parameter("doc", schedulingDocumentId));
-            }
-            catch (Exception ex)
-            {
-                throw new Exception("GetLogBySchedulingDocumentId: " + ex.Message);
-            }
-        }
-
-        #endregion
     }
 }

@@ -1,49 +1,12 @@
-using NASA.PROCNASA.DataAccess;
-using NASA.PROCNASA.GLOBAL;
-using System;
-using System.Data;
-
 namespace SATProcessCore.BusinessLayer.Permissions
 {
     /// <summary>
     /// Bitácora de la verificación de cancelados (tabla LogVerificationCancelled de la base central).
     /// </summary>
-    public class LogVerificationCancelledBAL
+    public class LogVerificationCancelledBAL : SchedulingDocumentLogBAL
     {
-        #region Fields
-
-        private readonly string connectionString;
-
-        #endregion
-
-        #region Constructors
-
-        public LogVerificationCancelledBAL(string connectionString)
+        public LogVerificationCancelledBAL(string connectionString) : base(connectionString, "LogVerificationCancelled", "ExecutionStartDate")
         {
-            this.connectionString = string.IsNullOrWhiteSpace(connectionString) ? CONFIG.SystemConnectionString : connectionString;
         }
-
-        #endregion
-
-        #region Methods
-
-        /// <summary>Los pasos del documento programado: NUM_DOC, RFC, ExecutionStartDate, ErrorMessage, DescriptionStep, NumberAttempt, LogType.</summary>
-        public DataTable GetLogBySchedulingDocumentId(int schedulingDocumentId)
-        {
-            try
-            {
-                return SqlHelper.ExecuteDataTable(connectionString,
-                    @"SELECT CAST(""SchedulingDocumentId"" AS numeric) AS ""NUM_DOC"", ""RFC"", ""ExecutionStartDate"", ""ErrorMessage"", ""DescriptionStep"",
-                             CAST(""NumberAttempt"" AS double precision) AS ""NumberAttempt"", ""LogType""
-                      FROM ""LogVerificationCancelled"" WHERE ""SchedulingDocumentId"" = @doc ORDER BY ""Id""",
-                    SqlHelper.Parameter("doc", schedulingDocumentId));
-            }
-            catch (Exception ex)
-            {
-                throw new Exception("GetLogBySchedulingDocumentId: " + ex.Message);
-            }
-        }
-
-        #endregion
     }
 }
