@@ -38,3 +38,17 @@ namespace SATProcessWinForm.ExtensionMethods { }
 namespace SATProcessWinForm.Forms.SystemConfiguration.Configuration { }
 namespace SATProcessWinForm.Forms.SystemConfiguration.Management { }
 namespace SATProcessWinForm.Global { }
+namespace Common.Comprobante.Reglas { }
+namespace LORVAVEX.MINETRA.WinForms.Security { }
+namespace LORVAVEX.MINETRA.WinForms.Common.Components { }
+namespace LORVAVEX.MINETRA.Core.General { }
+namespace LORVAVEX.MINETRA.Core.Common.Components { }
+namespace LORVAVEX.MINETRA.Core.Common.Classes { }
+namespace LORVAVEX.MINETRA.Core.Common.Enumerations { }
+namespace NASA.PROCNASA.Model { }
+namespace NASA.PROCNASA.Connection { }
+namespace NASA.PROCNASA.Utils { }
+namespace NASA.PROCNASA.Classes { }
+namespace SATProcessCore.BusinessLayer.Comprobados { }
+namespace SATProcessCore.DataLayer.Comprobados { }
+namespace DevExpress.LookAndFeel { }

@@ -29,6 +29,8 @@ namespace SATProcessWinForm
             AddScreen("Calendario", () => new Forms.xSPR100010());
             AddScreen("Asistente de configuración del servicio", () => new Forms.Asistente.xSPC500012());
             AddScreen("Cuadre diario", () => new Forms.SATWSProcess.xANC520010());
+            AddScreen("Cuadres Globales", () => new Forms.CuadresGlobales.xANR200011());
+            AddScreen("Cuadres Globales (Versión Ligera)", () => new Forms.CuadresGlobales.xANR200012());
         }
 
         private void AddScreen(string caption, Func<Form> createForm)

@@ -535,3 +535,20 @@ CREATE TABLE IF NOT EXISTS "ScrapingControl" (
     UNIQUE ("CompanyId", "Fecha")
 );
 ALTER TABLE "UUIDToDownload" ADD COLUMN IF NOT EXISTS "Downloaded" boolean NOT NULL DEFAULT false;
+
+-- Global reconciliation (xANR200011, xANR200012 Cuadres Globales), central database: the last check of each month of
+-- each project, metadata against CFDIs of the company (Coincidentes: UUIDs on both sides).
+CREATE TABLE IF NOT EXISTS "CuadresGlobales" (
+    "ProjectID" integer NOT NULL,
+    "Anio" integer NOT NULL,
+    "Mes" integer NOT NULL,
+    "TotalMetadatos" integer NOT NULL DEFAULT 0,
+    "TotalCFDI" integer NOT NULL DEFAULT 0,
+    "Coincidentes" integer NOT NULL DEFAULT 0,
+    "CuadraCantidad" boolean NOT NULL DEFAULT false,
+    "CuadraTotal" boolean NOT NULL DEFAULT false,
+    "CuadraVigentes" boolean NOT NULL DEFAULT false,
+    "CuadraCancelados" boolean NOT NULL DEFAULT false,
+    "FechaCalculo" timestamp NOT NULL DEFAULT now(),
+    PRIMARY KEY ("ProjectID", "Anio", "Mes")
+);
