@@ -54,11 +54,13 @@ namespace DevExpress.XtraPivotGrid
     public class PivotCustomDrawCellEventArgs : PivotCellEventArgs
     {
         private readonly DataGridViewCellPaintingEventArgs painting;
+        private readonly DataGridView grid;
 
-        internal PivotCustomDrawCellEventArgs(PivotGridControl pivot, int columnIndex, int rowIndex, DataGridViewCellPaintingEventArgs painting)
+        internal PivotCustomDrawCellEventArgs(PivotGridControl pivot, int columnIndex, int rowIndex, DataGridViewCellPaintingEventArgs painting, DataGridView grid)
             : base(pivot, columnIndex, rowIndex)
         {
             this.painting = painting;
+            this.grid = grid;
             ThreadSafeArgs = new PivotCustomDrawCellThreadSafeArgs(painting.Graphics, painting.CellBounds);
         }
 
@@ -71,6 +73,8 @@ namespace DevExpress.XtraPivotGrid
         {
             if (Drawn) return;
             Drawn = true;
+            // The table may have been filled again while a handler ran (a message box pumps messages): the cell is gone.
+            if (painting.RowIndex >= grid.Rows.Count || painting.ColumnIndex >= grid.Columns.Count) return;
             if (!Appearance.ForeColor.IsEmpty) painting.CellStyle.ForeColor = Appearance.ForeColor;
             if (!Appearance.BackColor.IsEmpty) painting.CellStyle.BackColor = Appearance.BackColor;
             painting.Paint(painting.ClipBounds, DataGridViewPaintParts.All);

@@ -292,7 +292,7 @@ namespace DevExpress.XtraPivotGrid
         private void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             if (CustomDrawCell == null || !IsDataCell(e.ColumnIndex, e.RowIndex)) return;
-            var args = new PivotCustomDrawCellEventArgs(this, e.ColumnIndex - rowFields.Count, e.RowIndex, e);
+            var args = new PivotCustomDrawCellEventArgs(this, e.ColumnIndex - rowFields.Count, e.RowIndex, e, grid);
             CustomDrawCell(this, args);
             if (!args.Handled) args.DefaultDraw();
             e.Handled = true;
