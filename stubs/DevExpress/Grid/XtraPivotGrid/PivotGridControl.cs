@@ -34,7 +34,7 @@ namespace DevExpress.XtraPivotGrid
         {
             Size = new Size(400, 200);
             Cells = new PivotGridCells(this);
-            grid = new DataGridView
+            grid = new DevExpress.Utils.DXDataGridView
             {
                 Dock = DockStyle.Fill,
                 ReadOnly = true,

@@ -50,7 +50,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void EnsureDisplay()
         {
             if (grid != null) return;
-            grid = new DataGridView
+            grid = new DevExpress.Utils.DXDataGridView
             {
                 Dock = DockStyle.Fill,
                 AutoGenerateColumns = false,
