@@ -3,6 +3,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using SATProcessWinForm.Forms.CuadresGlobales;
 using SATProcessWinForm.Forms.SATWSProcess;
 using MiniExcelLibs;
+using NASA.PROCNASA.DataAccess;
+using SATProcessCore.BusinessLayer.DownloadCenter;
+using SATProcessCore.BusinessLayer.Permissions;
+using SATProcessCore.EntityObjects.DownloadCenter;
+using SATProcessCore.EntityObjects.Permissions;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -40,12 +45,12 @@ namespace SATProcess.Tests
         }
 
         /// <summary>Selects the request in the console and opens "Ver Cuadre Diario"; returns once the days are shown.</summary>
-        private xANC510011 Open(out GridView days)
+        private xANC510011 Open(out GridView days, int requestCount = 1, int request = 0)
         {
             console = Ui.OpenFromMainWindow<xANC710010>("Solicitudes de descargas");
             GridView requests = Ui.Field<GridView>(console, "SolicitudesGridView");
-            Ui.WaitUntil(() => requests.RowCount == 1 && console.bEnableEvents);
-            Ui.Run(() => { requests.ClearSelection(); requests.SelectRow(0); });
+            Ui.WaitUntil(() => requests.RowCount == requestCount && console.bEnableEvents);
+            Ui.Run(() => { requests.ClearSelection(); requests.SelectRow(request); });
             xANC510011 form = Dialogs.Open<xANC510011>(() => Ui.Field<BarButtonItem>(console, "ShowMetadataBarButtonItem").PerformClick());
             GridView shown = days = Ui.Field<GridView>(form, "MasterGridView");
             Ui.WaitUntil(() => Ui.Field<BarButtonItem>(form, "ExportacionLinealExcelBarButtonItem").Enabled && form.bEnableEvents);
@@ -97,6 +102,20 @@ namespace SATProcess.Tests
             Assert.Equal(new[] { "2025-03-05 2 1 0" }, unbalanced);
             Assert.Equal("2025-03-06 1 1 1", sixth);
             Assert.Equal("Ocultar Completados", caption);
+
+            // The requests that the download screens send (behind the licence gate), with the project in a database of its own:
+            // the console lists them from the central database and the form reads the issued one from the project's.
+            TestDb.Execute(@"DELETE FROM ""SolicitudesUsuario""; UPDATE ""Projects"" SET ""EbookConnectionString"" = @p0", TestDb.ProjectConnectionString);
+            SqlHelper.ExecuteNonQuery(TestDb.ProjectConnectionString, @"INSERT INTO ""Compania"" SELECT * FROM public.""Compania"";
+                INSERT INTO ""MetadatosSAT"" SELECT * FROM public.""MetadatosSAT""; INSERT INTO ""gMaestraSAT"" SELECT * FROM public.""gMaestraSAT""");
+            new CLS_StandardSchedulingDocument(new CLS_SchedulingDocument_BAL(""), new CLS_SchedulingCompanies_BAL(""), "").SendRequest(
+                new List<Project> { CLS_ProjectPermissionFactory_BAL.GetPermissionsInstance().GetProjectById(1) }, null, new CLS_SchedulingDocument_Info { Id = 1 },
+                new DateTime(2025, 3, 1), new DateTime(2025, 3, 31, 23, 59, 59), false, true);
+            form = Open(out days, 2, 1);
+            unbalanced = Enumerable.Range(0, Ui.Run(() => days.RowCount)).Select(i => Row(days, i)).ToArray();
+            Close(form);
+
+            Assert.Equal(new[] { "2025-03-05 2 1 0" }, unbalanced);
         }
 
         [Fact]

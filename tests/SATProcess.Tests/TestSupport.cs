@@ -13,12 +13,16 @@ namespace SATProcess.Tests
     {
         public static readonly string ConnectionString = "Server=localhost;Port=5432;Database=" + (Environment.GetEnvironmentVariable("SATPROCESS_TEST_DATABASE") ?? "satprocess_test") + ";User Id=postgres;Password=postgres";
 
+        /// <summary>A project's own eBook database, apart from the central one: the schema proyecto of the tests' database.</summary>
+        public static readonly string ProjectConnectionString = ConnectionString + ";Search Path=proyecto";
+
         public static void Reset()
         {
             CONFIG.SystemConnectionString = ConnectionString;
             gUsuario.Iniciales = "TST";
-            SqlHelper.ExecuteNonQuery(ConnectionString, @"DO $$ BEGIN EXECUTE (SELECT 'TRUNCATE ' || string_agg(format('%I', tablename), ', ') || ' RESTART IDENTITY CASCADE'
-                FROM pg_tables WHERE schemaname = 'public'); END $$");
+            SqlHelper.ExecuteNonQuery(ConnectionString, @"CREATE SCHEMA IF NOT EXISTS proyecto;
+                DO $$ BEGIN EXECUTE (SELECT 'TRUNCATE ' || string_agg(format('%I.%I', schemaname, tablename), ', ') || ' RESTART IDENTITY CASCADE'
+                FROM pg_tables WHERE schemaname IN ('public', 'proyecto')); END $$");
         }
 
         public static void Execute(string sql, params object[] values)

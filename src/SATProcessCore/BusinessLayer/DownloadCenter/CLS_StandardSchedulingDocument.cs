@@ -1,4 +1,6 @@
 using DevExpress.XtraEditors;
+using LORVAVEX.MINETRA.Satelites.AuditaNET.Core.BusinessLayer.SATWSProcess;
+using LORVAVEX.MINETRA.Satelites.AuditaNET.Core.EntityObjects.SATWSProcess;
 using NASA.PROCNASA.DataAccess;
 using NASA.PROCNASA.GLOBAL;
 using SATProcessCore.BusinessLayer.DownloadCenter.Interfaces;
@@ -264,15 +266,28 @@ namespace SATProcessCore.BusinessLayer.DownloadCenter
         private void SaveUserRequests(Project project, CLS_SchedulingDocument_Info document, DateTime startDate, DateTime endDate,
             string requestType, int sendMode, bool isACheck, string message)
         {
-            // TipoComprobante: 0 emitidos, 1 recibidos (el SAT los descarga por separado).
-            SqlHelper.ExecuteNonQuery(connectionString,
-                @"INSERT INTO ""SolicitudesUsuario"" (""IdInterno"", ""IdProject"", ""NombreProyecto"", ""FechaInicial"", ""FechaFinal"", ""TipoComprobante"",
-                      ""TipoSolicitud"", ""Estatus"", ""ModoEnvio"", ""ScheduledDocumentId"", ""IsACheck"", ""Mensaje"")
-                  SELECT 'SU-' || nextval('""SolicitudesUsuario_IdInterno_seq""'), @project, @name, @from, @to, tipo, @type, 0, @mode, @doc, @check, @message
-                  FROM (VALUES (0), (1)) AS t (tipo)",
-                SqlHelper.Parameter("project", project.Id), SqlHelper.Parameter("name", project.Name), SqlHelper.Parameter("from", startDate),
-                SqlHelper.Parameter("to", endDate), SqlHelper.Parameter("type", requestType), SqlHelper.Parameter("mode", sendMode),
-                SqlHelper.Parameter("doc", document.Id), SqlHelper.Parameter("check", isACheck), SqlHelper.Parameter("message", message));
+            // Emitidos y recibidos (el SAT los descarga por separado): cada una en la base central y su copia, con el mismo
+            // IdInterno, en la del proyecto, como las solicitudes nuevas de la consola.
+            CLS_SolicitudUsuario_BAL centralBAL = new CLS_SolicitudUsuario_BAL(connectionString);
+            CLS_SolicitudUsuario_BAL projectBAL = new CLS_SolicitudUsuario_BAL(project.EbookConnectionString);
+            foreach (CLS_SolicitudUsuario_Info.Tipo_Comprobante type in new[] { CLS_SolicitudUsuario_Info.Tipo_Comprobante.Emitidos, CLS_SolicitudUsuario_Info.Tipo_Comprobante.Recibidos })
+            {
+                CLS_SolicitudUsuario_Info request = new CLS_SolicitudUsuario_Info
+                {
+                    IdProject = project.Id,
+                    NombreProyecto = project.Name,
+                    FechaInicial = startDate,
+                    FechaFinal = endDate,
+                    TipoComprobante = type,
+                    TipoSolicitud = requestType,
+                    ModoEnvio = (CLS_SolicitudUsuario_Info.Modo_Envio)sendMode,
+                    IsACheck = isACheck,
+                    ScheduledDocumentId = document.Id,
+                    Mensaje = message
+                };
+                centralBAL.Save(request);
+                projectBAL.Save(request);
+            }
         }
 
         #endregion

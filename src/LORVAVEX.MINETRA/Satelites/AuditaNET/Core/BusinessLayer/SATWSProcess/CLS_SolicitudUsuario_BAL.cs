@@ -177,15 +177,16 @@ namespace LORVAVEX.MINETRA.Satelites.AuditaNET.Core.BusinessLayer.SATWSProcess
 
                 SqlHelper.ExecuteNonQuery(connectionString,
                     @"INSERT INTO ""SolicitudesUsuario"" (""IdInterno"", ""IdProject"", ""NombreProyecto"", ""FechaInicial"", ""FechaFinal"", ""TipoComprobante"",
-                          ""TipoSolicitud"", ""Estatus"", ""ModoEnvio"", ""IsACheck"", ""IdRepaso"")
-                      VALUES (@id, @project, @name, @from, @to, @type, @request, @status, @mode, @check, @repaso)
+                          ""TipoSolicitud"", ""Estatus"", ""ModoEnvio"", ""IsACheck"", ""IdRepaso"", ""ScheduledDocumentId"", ""Mensaje"")
+                      VALUES (@id, @project, @name, @from, @to, @type, @request, @status, @mode, @check, @repaso, @doc, @message)
                       ON CONFLICT (""IdInterno"") DO NOTHING",
                     SqlHelper.Parameter("id", request.IdInterno), SqlHelper.Parameter("project", request.IdProject),
                     SqlHelper.Parameter("name", request.NombreProyecto), SqlHelper.Parameter("from", request.FechaInicial),
                     SqlHelper.Parameter("to", request.FechaFinal), SqlHelper.Parameter("type", (int)request.TipoComprobante),
                     SqlHelper.Parameter("request", request.TipoSolicitud), SqlHelper.Parameter("status", (int)request.EstatusSolicitud),
                     SqlHelper.Parameter("mode", (int)request.ModoEnvio), SqlHelper.Parameter("check", request.IsACheck),
-                    SqlHelper.Parameter("repaso", request.IdRepaso));
+                    SqlHelper.Parameter("repaso", request.IdRepaso), SqlHelper.Parameter("doc", request.ScheduledDocumentId),
+                    SqlHelper.Parameter("message", request.Mensaje));
 
                 return request.IdInterno;
             }

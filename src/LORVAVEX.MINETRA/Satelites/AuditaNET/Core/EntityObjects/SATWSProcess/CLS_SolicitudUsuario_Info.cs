@@ -61,6 +61,8 @@ namespace LORVAVEX.MINETRA.Satelites.AuditaNET.Core.EntityObjects.SATWSProcess
         public Modo_Envio ModoEnvio { get; set; }
         public bool IsACheck { get; set; }
         public int IdRepaso { get; set; }
+        public int? ScheduledDocumentId { get; set; }
+        public string Mensaje { get; set; }
 
         #endregion
     }
