@@ -22,6 +22,7 @@ namespace SATProcess.Tests
             TestDb.Reset();
             TestDb.AddProject(1, "Acme", "TST");
             TestDb.AddProject(2, "Beta", "TST");
+            TestDb.AddProject(3, "Ajena", "OTR"); // another user's: never listed nor checked
             // Both projects use the test database: its company issued A, B (metadata) and A (CFDI) in March 2025.
             TestDb.Execute(@"INSERT INTO ""Compania"" (""Rfc"") VALUES ('AAA010101AAA')");
             TestDb.Execute(@"INSERT INTO ""MetadatosSAT"" (""UUID"", ""FechaEmision"", ""RfcEmisor"", ""RfcReceptor"", ""Total"") VALUES

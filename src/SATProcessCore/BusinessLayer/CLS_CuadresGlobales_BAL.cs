@@ -29,7 +29,7 @@ namespace SATProcessCore.BusinessLayer
         #region Methods
 
         /// <summary>
-        /// Los doce meses del año de cada proyecto (o sólo de projectId si no es 0). Columnas: ANIO, NUMEROMES, MES,
+        /// Los doce meses del año de cada proyecto del usuario (o sólo de projectId si no es 0). Columnas: ANIO, NUMEROMES, MES,
         /// PORCENTAJE (CFDIs que tienen su metadato entre los metadatos), PORCENTAJEMETADATOS (metadatos que tienen su CFDI
         /// entre los CFDIs), PROYECTO, PROJECTID, CERRADO (todo cuadra), METADATOSCOMPLETOS, CUADRACANTIDAD, CUADRATOTAL,
         /// CUADRAVIGENTES, CUADRACANCELADOS, FECHACALCULO. Un mes sin comprobar va en 0 y sin cuadrar.
@@ -55,9 +55,10 @@ namespace SATProcessCore.BusinessLayer
                              c.""FechaCalculo"" AS ""FECHACALCULO""
                       FROM ""Projects"" p CROSS JOIN generate_series(1, 12) m
                       LEFT JOIN ""CuadresGlobales"" c ON c.""ProjectID"" = p.""Id"" AND c.""Anio"" = @year AND c.""Mes"" = m
-                      WHERE @project = 0 OR p.""Id"" = @project
+                      WHERE (@project = 0 OR p.""Id"" = @project)
+                        AND p.""Id"" IN (SELECT ""ProjectId"" FROM ""ProjectPermissions"" WHERE ""UserInitials"" = @user)
                       ORDER BY p.""Name"", m",
-                    SqlHelper.Parameter("year", year), SqlHelper.Parameter("project", projectId));
+                    SqlHelper.Parameter("year", year), SqlHelper.Parameter("project", projectId), SqlHelper.Parameter("user", gUsuario.Iniciales));
             }
             catch (Exception ex)
             {

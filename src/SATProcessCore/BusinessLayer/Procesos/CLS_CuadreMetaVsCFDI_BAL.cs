@@ -147,8 +147,10 @@ namespace SATProcessCore.BusinessLayer.Procesos
         private DataTable GetProjects(int projectId)
         {
             return SqlHelper.ExecuteDataTable(connectionString,
-                @"SELECT ""Id"", ""Name"", ""EbookConnectionString"" FROM ""Projects"" WHERE @project = 0 OR ""Id"" = @project ORDER BY ""Name""",
-                SqlHelper.Parameter("project", projectId));
+                @"SELECT ""Id"", ""Name"", ""EbookConnectionString"" FROM ""Projects""
+                  WHERE (@project = 0 OR ""Id"" = @project) AND ""Id"" IN (SELECT ""ProjectId"" FROM ""ProjectPermissions"" WHERE ""UserInitials"" = @user)
+                  ORDER BY ""Name""",
+                SqlHelper.Parameter("project", projectId), SqlHelper.Parameter("user", gUsuario.Iniciales));
         }
 
         /// <summary>Corre work en segundo plano entre SHOWLOADING/CONTROLS y HIDELOADING; luego action en el hilo del formulario.</summary>
