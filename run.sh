@@ -31,12 +31,14 @@ prepare() {
     dotnet build SATProcess.sln -nologo -v quiet
 }
 
+# The program's own code reads and writes dates and amounts in its users' culture, Mexican Spanish (dd/MM/yyyy, "$"):
+# Mono takes it from LANG, without any system locale.
 case "${1:-}" in
     test)
         prepare
         runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
         set +e
-        xvfb-run -a mono "$runner" tests/SATProcess.Tests/bin/Debug/net48/SATProcess.Tests.dll -parallel none | tee "${TMPDIR:-/tmp}/satprocess-tests-$$.log"
+        LANG=es_MX.UTF-8 xvfb-run -a mono "$runner" tests/SATProcess.Tests/bin/Debug/net48/SATProcess.Tests.dll -parallel none | tee "${TMPDIR:-/tmp}/satprocess-tests-$$.log"
         status=${PIPESTATUS[0]}
         set -e
         summary=$(grep -Eo 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "${TMPDIR:-/tmp}/satprocess-tests-$$.log" | tail -1)
@@ -47,9 +49,9 @@ case "${1:-}" in
     start)
         prepare
         if [ -n "${DISPLAY:-}" ]; then
-            mono src/bin/Debug/net48/SATProcessWinForm.exe
+            LANG=es_MX.UTF-8 mono src/bin/Debug/net48/SATProcessWinForm.exe
         else
-            xvfb-run -a mono src/bin/Debug/net48/SATProcessWinForm.exe
+            LANG=es_MX.UTF-8 xvfb-run -a mono src/bin/Debug/net48/SATProcessWinForm.exe
         fi
         ;;
     *)

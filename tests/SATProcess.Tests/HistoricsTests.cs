@@ -200,13 +200,13 @@ namespace SATProcess.Tests
         }
 
         [Fact]
-        public void Analysis_export_writes_the_analyses_to_xlsx()
+        public void Analysis_export_writes_the_analyses_with_their_months_to_xlsx()
         {
             xSPP110010 form = OpenAnalysis();
             var rows = Export(form, "ExportToExcelBarButtonItem");
             Ui.Close(form);
 
-            Assert.Equal("ACME SA DE CV", rows.Single()["Empresa"]);
+            Assert.Equal(new object[] { "ACME SA DE CV", "Noviembre" }, new[] { rows.Single()["Empresa"], rows.Single()["Mes"] });
         }
 
         #endregion

@@ -178,6 +178,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             try
             {
                 grid.DataSource = null;
+                // A fresh context: the one cached for the same list keeps its old position, past the end of a shorter list.
+                grid.BindingContext = new BindingContext();
                 grid.DataSource = rows ?? DisplayList();
                 if (focus >= 0 && focus < grid.Rows.Count && grid.Columns.Count > 0) MoveCurrentCell(focus, -1);
             }
