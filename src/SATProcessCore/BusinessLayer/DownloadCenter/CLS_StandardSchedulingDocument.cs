@@ -23,7 +23,7 @@ namespace SATProcessCore.BusinessLayer.DownloadCenter
     /// <summary>
     /// Las reglas de los documentos programados: guardarlos (únicos y recurrentes), partir un rango por meses, revisar
     /// los meses cerrados y "enviar" las solicitudes: cada solicitud de usuario queda en la base central (tabla
-    /// SolicitudesUsuario) para que el servicio SATProcess la divida en solicitudes SAT y la descargue.
+    /// SolicitudesUsuario), con su copia en la del proyecto, para que el servicio SATProcess la divida en solicitudes SAT y la descargue.
     /// </summary>
     public class CLS_StandardSchedulingDocument
     {
@@ -213,7 +213,7 @@ namespace SATProcessCore.BusinessLayer.DownloadCenter
 
         /// <summary>
         /// Envía la solicitud del mes para cada proyecto: una solicitud de usuario de emitidos y otra de recibidos, con el
-        /// aviso del rango que el usuario aceptó. Quedan en la base central de esta instalación, sea o no la central.
+        /// aviso del rango que el usuario aceptó. Quedan en la base central de esta instalación, sea o no la central, y en la del proyecto.
         /// </summary>
         public void SendRequest(List<Project> projects, List<CLS_ProcessRange_Info> messages, CLS_SchedulingDocument_Info document,
             DateTime startDate, DateTime endDate, bool isMetadata, bool isCentral)
