@@ -1,4 +1,5 @@
-// Stand-in for DevExpress: a label; an Appearance.Font marked UseFont is applied when the label is created.
+// Stand-in for DevExpress: a label that, like the library's, grows to show its text unless AutoSize is set false;
+// an Appearance.Font marked UseFont is applied when the label is created.
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -8,6 +9,8 @@ namespace DevExpress.XtraEditors
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public object StyleController { get; set; }
+
+        public LabelControl() { AutoSize = true; }
 
         protected override void OnCreateControl()
         {
