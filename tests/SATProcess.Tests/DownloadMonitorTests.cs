@@ -237,14 +237,14 @@ namespace SATProcess.Tests
             int history = Ui.Run(() => ((DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(request, "ControlGridControl").DataSource).Rows.Count);
             Ui.Post(() => Ui.Field<BarButtonItem>(request, "ReintentButtonItem").PerformClick());
             string answer = Dialogs.Answer();
-            bool retryAfter = Ui.Run(() => Ui.Field<BarButtonItem>(request, "ReintentButtonItem").Enabled);
+            // The button is read again once the message box has closed and the request has been reloaded.
+            Ui.WaitUntil(() => !Ui.Field<BarButtonItem>(request, "ReintentButtonItem").Enabled, 5);
             Ui.Close(request);
             Ui.Close(form);
 
             Assert.Equal("(Detenido)", status);
             Assert.Equal(1, history);
             Assert.Equal("SAT-A2: La solicitud se enviará de nuevo al SAT.", answer);
-            Assert.False(retryAfter);
             Assert.Equal(0, TestDb.Query(@"SELECT ""EstatusAuditaNET"" FROM ""Solicitudes"" WHERE ""IdSolicitud"" = 'SAT-A2'").Rows[0][0]);
             Assert.Equal(2, TestDb.Query(@"SELECT max(""Intentos"") FROM ""ControlSolicitudes"" WHERE ""IdSolicitud"" = 'SAT-A2'").Rows[0][0]);
         }
