@@ -1,5 +1,6 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using DevExpress.XtraPivotGrid;
 using SATProcessCore.EntityObjects.SATProcess;
 using SATProcessWinForm.Forms.CuadresGlobales;
@@ -102,9 +103,12 @@ namespace SATProcess.Tests
             Assert.Equal(new object[] { 1, 2, 1, false, false, false, true }, new[] { "ProjectID", "TotalMetadatos", "TotalCFDI", "CuadraCantidad", "CuadraTotal", "CuadraVigentes", "CuadraCancelados" }
                 .Select(c => saved.Rows.Cast<DataRow>().Single()[c]).Select(v => v is bool ? v : (object)Convert.ToInt32(v)).ToArray());
 
+            DataTable shown = Ui.Run(() => Ui.Field<DataTable>(form, "dtEmpresasPorcentaje"));
             Ui.Post(() => Ui.Field<BarButtonItem>(form, "barButtonItemConciliar").PerformClick());
             Dialogs.Answer(DialogResult.Yes);
             Ui.WaitUntil(() => TestDb.Query(@"SELECT 1 FROM ""CuadresGlobales""").Rows.Count == 24);
+            // After the check the year is searched again: the form is closed once that search has ended.
+            Ui.WaitUntil(() => Ui.Field<DataTable>(form, "dtEmpresasPorcentaje") != shown && Ui.Field<SimpleButton>(form, "SearchSimpleButton").Enabled);
             Ui.Close(form);
         }
 
@@ -130,6 +134,8 @@ namespace SATProcess.Tests
             xANR200011 form = Search<xANR200011>("Cuadres Globales");
             FocusAcmeMarch(form);
             xANC520010 daily = Dialogs.Open<xANC520010>(() => Ui.Field<BarButtonItem>(form, "ShowAdvanceBarButton").PerformClick());
+            // It queries the month as it opens: it is closed once the query has ended.
+            Ui.WaitUntil(() => Ui.Field<GridControl>(daily, "ResumenGridControl").DataSource != null && daily.bEnableEvents);
             string opened = daily.FechaInicial.ToString("yyyy-MM-dd") + " " + daily.FechaFinal.ToString("yyyy-MM-dd") + " " + daily.IdProjectOrigin;
             Ui.Close(daily);
             Ui.Close(form);

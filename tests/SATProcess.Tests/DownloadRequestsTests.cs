@@ -179,6 +179,8 @@ namespace SATProcess.Tests
         {
             xSPP120010 form = OpenRequest("CFDI", "Única");
             xSPP130010 monitor = Dialogs.Open<xSPP130010>(() => Ui.Field<BarButtonItem>(form, "DownloadsBarButtonItem").PerformClick());
+            // It loads its documents as it opens: it is closed once they are shown.
+            Ui.WaitUntil(() => Ui.Field<DevExpress.XtraGrid.GridControl>(monitor, "DocumentsGridControl").DataSource != null && Ui.Field<SimpleButton>(monitor, "SearchSimpleButton").Enabled);
             Ui.Close(monitor);
             Ui.Close(form);
         }

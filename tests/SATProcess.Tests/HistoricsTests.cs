@@ -139,7 +139,10 @@ namespace SATProcess.Tests
 
             string created = Answer(form, "ManualHistoricalExecutionBarButton");
             Ui.WaitUntil(() => Ui.Field<GridView>(form, "AnalysisGridView").RowCount == 2);
+            object shown = Ui.Run(() => Ui.Field<GridView>(form, "AnalysisGridView").DataSource);
             string refused = Answer(form, "ManualHistoricalExecutionBarButton");
+            // The refusal reloads the analyses too: the form is closed once that load has ended.
+            Ui.WaitUntil(() => Ui.Field<GridView>(form, "AnalysisGridView").DataSource != shown && Ui.Field<BarButtonItem>(form, "UpdateBarButtonItem").Enabled);
             Ui.Close(form);
 
             Assert.Equal("Proceso histórico creado correctamente.", created);

@@ -158,13 +158,19 @@ namespace SATProcess.Tests
             xSPC800010 picker = Dialogs.Open<xSPC800010>(() => Ui.Field<SimpleButton>(form, "AddProjectSimpleButton").PerformClick());
             GridView offered = Ui.Field<GridView>(picker, "ProjectsGridView");
             string[] names = Ui.Run(() => Enumerable.Range(0, offered.RowCount).Select(i => offered.GetRowCellValue(i, "ConfigurationName").ToString()).ToArray());
+            GridView chosen = Ui.Field<GridView>(Ui.Field<AddProyects>(form, "AddProyectsControl"), "ProjectsGridView");
             Ui.Run(() =>
             {
                 offered.SelectRow(0);
                 foreach (string check in new[] { "FielCheckEdit", "CiecCheckEdit", "PathCheckEdit" })
                     Ui.Field<CheckEdit>(picker, check).Checked = true;
                 Ui.Field<BarButtonItem>(picker, "AddBarButtonItem").PerformClick();
-                Ui.Field<GridView>(Ui.Field<AddProyects>(form, "AddProyectsControl"), "ProjectsGridView").FocusedRowHandle = 0;
+            });
+            // The picker's project is listed once the picker has closed; then the first project is removed.
+            Ui.WaitUntil(() => chosen.RowCount == 2);
+            Ui.Run(() =>
+            {
+                chosen.FocusedRowHandle = 0;
                 Ui.Field<SimpleButton>(form, "RemoveProjectSimpleButton").PerformClick();
             });
             ToDocuments(form);
@@ -270,6 +276,8 @@ namespace SATProcess.Tests
             xSPC500012 form = Open();
             ToProjects(form);
             DocumentDownload documents = ToDocuments(form);
+            GridControl types = Ui.Field<GridControl>(documents, "DocumentsTypesGridControl");
+            object listed = Ui.Run(() => types.DataSource);
             xSPP170010 dialog = Edit(documents, 0);
             Ui.Run(() =>
             {
@@ -278,6 +286,8 @@ namespace SATProcess.Tests
             });
             Ui.Post(() => Ui.Field<BarButtonItem>(dialog, "SaveBarButtonItem").PerformClick());
             Assert.Equal("Registro guardado correctamente.", Dialogs.Answer());
+            // The saved schedule reloads the document types: the wizard goes on once they are listed again.
+            Ui.WaitUntil(() => types.DataSource != listed);
             Ui.Post(() => Ui.Field<WizardControl>(form, "InstallationWizardControl").SelectNextPage());
             string stop = Dialogs.Answer();
             Ui.WaitUntil(() => Page(form).Name == "WizardPageCompletion");

@@ -1,5 +1,6 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using SATProcessWinForm.Forms.SATWSProcess;
 using System;
@@ -38,6 +39,18 @@ namespace SATProcess.Tests
             return form;
         }
 
+        /// <summary>The console's finished requests: the last table that its load replaces.</summary>
+        private static object Historical(xANC710010 form)
+        {
+            return Ui.Run(() => Ui.Field<GridControl>(form, "HistoricalGridControl").DataSource);
+        }
+
+        /// <summary>Waits until the console has loaded its requests again (its finished ones replaced) and is idle.</summary>
+        private static void Reloaded(xANC710010 form, object historical)
+        {
+            Ui.WaitUntil(() => Ui.Field<GridControl>(form, "HistoricalGridControl").DataSource != historical && form.bEnableEvents);
+        }
+
         private static string[] Ids(GridView view)
         {
             return Ui.Run(() => Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "IdInterno").ToString()).OrderBy(i => i).ToArray());
@@ -72,8 +85,10 @@ namespace SATProcess.Tests
             Ui.WaitUntil(() => historical.RowCount == 2);
             string[] activeIds = Ids(active), historicalIds = Ids(historical);
             Requests.Add("SU-6", 1, 3);
+            object finished = Historical(form);
             Ui.Run(() => Ui.Field<BarButtonItem>(form, "UpdateProgressBarButtonItem").PerformClick());
             Ui.WaitUntil(() => active.RowCount == 3);
+            Reloaded(form, finished);
             Ui.Close(form);
 
             Assert.Equal(new[] { "SU-1", "SU-2" }, activeIds);
@@ -95,6 +110,7 @@ namespace SATProcess.Tests
         public void Nueva_solicitud_records_one_request_per_voucher_type_for_the_project_and_the_console_shows_them()
         {
             xANC710010 form = Open(out GridView active, out _);
+            object finished = Historical(form);
             xANC720010 dialog = Dialogs.Open<xANC720010>(() => Ui.Field<BarButtonItem>(form, "NewRequestBarButtonItem").PerformClick());
             Ui.Run(() =>
             {
@@ -106,6 +122,7 @@ namespace SATProcess.Tests
             Click(dialog, "SaveBarButtonItem");
             string saved = Dialogs.Answer();
             Ui.WaitUntil(() => active.RowCount == 2);
+            Reloaded(form, finished);
             Ui.Close(form);
             DataTable rows = TestDb.Query(@"SELECT * FROM ""SolicitudesUsuario"" ORDER BY ""TipoComprobante""");
 
@@ -119,6 +136,7 @@ namespace SATProcess.Tests
         public void Nueva_solicitud_refuses_a_missing_project_a_reversed_or_future_range_and_no_voucher_type()
         {
             xANC710010 form = Open(out _, out _);
+            object finished = Historical(form);
             xANC720010 dialog = Dialogs.Open<xANC720010>(() => Ui.Field<BarButtonItem>(form, "NewRequestBarButtonItem").PerformClick());
             Func<Action<xANC720010>, string> save = set =>
             {
@@ -141,6 +159,7 @@ namespace SATProcess.Tests
                 Ui.Field<CheckEdit>(d, "RecibidosCheckEdit").Checked = false;
             });
             Ui.Close(dialog);
+            Reloaded(form, finished);
             Ui.Close(form);
 
             Assert.Equal("Seleccione el proyecto", noProject);
@@ -183,8 +202,10 @@ namespace SATProcess.Tests
             Click(form, "ReintentosBarButtonItem");
             string refused = Dialogs.Answer();
             Select(form, active, "SU-2");
+            object finished = Historical(form);
             Click(form, "ReintentosBarButtonItem");
             string retried = Dialogs.Answer();
+            Reloaded(form, finished);
             Ui.Close(form);
             DataRow row = TestDb.Query(@"SELECT * FROM ""SolicitudesUsuario"" WHERE ""IdInterno"" = 'SU-2'").Rows[0];
 
@@ -203,6 +224,7 @@ namespace SATProcess.Tests
             TestDb.Execute(@"INSERT INTO ""Solicitudes"" (""IdSolicitud"", ""IdInterno"") VALUES ('SAT-1', 'SU-1'), ('SAT-3', 'SU-3')");
             xANC710010 form = Open(out GridView active, out _, 3);
             Select(form, active, "SU-1", "SU-2");
+            object finished = Historical(form);
             Click(form, "DiscardRequestBarButton");
             Dialogs.Answer(DialogResult.Yes);
             string confirm = Dialogs.Answer(DialogResult.Yes);
@@ -210,6 +232,7 @@ namespace SATProcess.Tests
             string processing = Dialogs.Answer(DialogResult.Yes);
             string result = Dialogs.Answer();
             Ui.WaitUntil(() => active.RowCount == 1);
+            Reloaded(form, finished);
             Ui.Close(form);
 
             Assert.StartsWith("¿Realmente desea descartar", confirm);
@@ -225,6 +248,7 @@ namespace SATProcess.Tests
         public void Repaso_records_the_review_with_a_check_request_per_month_and_voucher_type()
         {
             xANC710010 form = Open(out GridView active, out _);
+            object finished = Historical(form);
             xANC750010 dialog = Dialogs.Open<xANC750010>(() => Ui.Field<BarButtonItem>(form, "barButtomItemRepasoMetadatos").PerformClick());
             Ui.Run(() =>
             {
@@ -236,6 +260,7 @@ namespace SATProcess.Tests
             Click(dialog, "GenerateBarButtonItem");
             string generated = Dialogs.Answer();
             Ui.WaitUntil(() => !dialog.Visible && active.RowCount == 4);
+            Reloaded(form, finished);
             Ui.Close(form);
             DataRow repaso = TestDb.Query(@"SELECT * FROM ""Repasos""").Rows.Cast<DataRow>().Single();
             string[] requests = TestDb.Query(@"SELECT * FROM ""SolicitudesUsuario"" ORDER BY ""FechaInicial"", ""TipoComprobante""").Rows.Cast<DataRow>()
@@ -281,6 +306,7 @@ namespace SATProcess.Tests
             string status = Ui.Run(() => Ui.Field<LabelControl>(dialog, "StatusLabelControl").Text);
             object[] service = Ui.Run(() => new[] { resources.GetRowCellValue(0, "Disponible"), resources.GetRowCellValue(0, "Detalle") });
             Ui.Close(dialog);
+            Reloaded(form, null);
             Ui.Close(form);
 
             Assert.Equal("SATProcess Service: No instalado", status);
