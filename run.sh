@@ -40,7 +40,10 @@ case "${1:-}" in
         set +e
         # The tests drive the forms from a thread that is not the process's main one, where Mono's X input method
         # (XIM) can crash in XFilterEvent: the tests need no input method, so it is left off.
-        MONO_WINFORMS_XIM_STYLE=disabled LANG=es_MX.UTF-8 xvfb-run -a mono "$runner" tests/SATProcess.Tests/bin/Debug/net48/SATProcess.Tests.dll -parallel none | tee "${TMPDIR:-/tmp}/satprocess-tests-$$.log"
+        # Some screens (Cuadre diario) open their dialogs on threads of their own; libgdiplus and pango, which draw
+        # their text, corrupt memory when two threads draw at the very same time, so the tests run on one CPU.
+        cpu=$(taskset -pc $$ | sed 's/.*: //; s/[,-].*//')
+        MONO_WINFORMS_XIM_STYLE=disabled LANG=es_MX.UTF-8 taskset -c "$cpu" xvfb-run -a mono "$runner" tests/SATProcess.Tests/bin/Debug/net48/SATProcess.Tests.dll -parallel none | tee "${TMPDIR:-/tmp}/satprocess-tests-$$.log"
         status=${PIPESTATUS[0]}
         set -e
         summary=$(grep -Eo 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "${TMPDIR:-/tmp}/satprocess-tests-$$.log" | tail -1)
