@@ -941,6 +941,7 @@ namespace SATProcessWinForm.Forms.SATWSProcess
 
         private void DiscardRequestBarButton_ItemClick(object sender, ItemClickEventArgs e)
         {
+            bool serviceStopped = false;
             try
             {
                 if (!bEnableEvents)
@@ -962,7 +963,10 @@ namespace SATProcessWinForm.Forms.SATWSProcess
                         return;
 
                     if (SATProcessCore.BusinessLayer.Service.CLS_GeneralFunctions_BAL.IsServiceRunning())
+                    {
                         SATProcessCore.BusinessLayer.Service.CLS_GeneralFunctions_BAL.StopService();
+                        serviceStopped = true;
+                    }
 
                     List<LORVAVEX.MINETRA.Satelites.AuditaNET.Core.EntityObjects.SATWSProcess.CLS_SolicitudUsuario_Info> userRequests = new List<LORVAVEX.MINETRA.Satelites.AuditaNET.Core.EntityObjects.SATWSProcess.CLS_SolicitudUsuario_Info>();
                     foreach (var rowHandle in rowHandles)
@@ -1023,6 +1027,15 @@ namespace SATProcessWinForm.Forms.SATWSProcess
                 CheckMarkActivas.ClearSelection();
                 CheckMarkHistoricos.ClearSelection();
                 bEnableEvents = true;
+                try
+                {
+                    if (serviceStopped && SATProcessCore.BusinessLayer.Service.CLS_GeneralFunctions_BAL.IsServiceStopped())
+                        SATProcessCore.BusinessLayer.Service.CLS_GeneralFunctions_BAL.StartService();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("DiscardRequestBarButton_ItemClick: " + ex.Message, "Información", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
             }
         }
 
