@@ -698,6 +698,7 @@ namespace SATProcessWinForm.Forms.CuadresGlobales
                 int month = 0;
 
                 DataRow[] drs = this.dtEmpresasPorcentaje.Select("MES = '" + EscapeFilterValue(SelectedMonth) + "' AND PROYECTO = '" + EscapeFilterValue(SelectedProject) + "'");
+                if (drs.Length == 0) { return; }
 
                 if (drs.Length > 0)
                 {
