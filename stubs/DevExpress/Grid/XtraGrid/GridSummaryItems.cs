@@ -91,6 +91,11 @@ namespace DevExpress.XtraGrid
             items.Add(item);
         }
 
+        public void Clear()
+        {
+            items.Clear();
+        }
+
         public IEnumerator<GridGroupSummaryItem> GetEnumerator() => items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
     }

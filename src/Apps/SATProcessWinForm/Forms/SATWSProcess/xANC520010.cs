@@ -906,6 +906,7 @@ namespace SATProcessWinForm.Forms.SATWSProcess
                         // sumary, when it is called and where it will appear
                         gridView.CustomSummaryCalculate -= GridView_CustomSummaryCalculate2;
                         gridView.CustomSummaryCalculate += GridView_CustomSummaryCalculate2;
+                        gridView.GroupSummary.Clear();
                         gridView.GroupSummary.Add(item);
 
                         ResumenGridControl.Refresh();
