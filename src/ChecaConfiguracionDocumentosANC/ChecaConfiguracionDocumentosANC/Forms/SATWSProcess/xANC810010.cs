@@ -509,6 +509,14 @@ namespace SATProcessWinForm.Forms.SATWSProcess
                         });
                         UUIDToDownloadBAL.BulkInsertUUIDs(templateFieldsId, UUIDsList);
                     }
+                    else
+                    {
+                        throw new Exception($"No se pudo guardar la plantilla de descarga de {TipoComprobante} {DocumentKey}");
+                    }
+                }
+                else
+                {
+                    throw new Exception($"No se pudo guardar la solicitud de descarga de {TipoComprobante} {DocumentKey}");
                 }
             }
             catch (Exception ex)
