@@ -78,7 +78,7 @@ namespace SATProcess.Tests
 
             Assert.Equal(new[] { "DE (Emitidos) OK", "RS (Recibidos) Stopped" }, third);
             Assert.Equal(new[] { "Sin Solicitud(es). None" }, fourth);
-            Assert.Equal(new[] { "DD (Emitidos) OK" }, fifth);
+            Assert.Equal(new[] { "DD (Emitidos) Processing" }, fifth);
             Assert.Equal(1, TestDb.Query(@"SELECT ""EstatusSolicitud"" FROM ""Repasos""").Rows[0][0]);
         }
 

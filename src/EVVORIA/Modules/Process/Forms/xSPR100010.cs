@@ -290,13 +290,18 @@ namespace SATProcessWinForm.Forms
         {
             ProcessCtrl controlProceso = null;
             string Descripcion1 = SolicitudUsuarioInfo.FechaInicial.ToShortDateString() + " - " + SolicitudUsuarioInfo.FechaFinal.ToShortDateString();
+            ProcessCtrl.StatusProcessType Estatus = SolicitudUsuarioInfo.EstatusSolicitud == CLS_SolicitudUsuario_Info.Estatus_Solicitud.Pendiente ? ProcessCtrl.StatusProcessType.Processing : SolicitudUsuarioInfo.EstatusSolicitud == CLS_SolicitudUsuario_Info.Estatus_Solicitud.Detenida ? ProcessCtrl.StatusProcessType.Stopped : ProcessCtrl.StatusProcessType.OK;
             if (SolicitudUsuarioInfo.ModoEnvio == CLS_SolicitudUsuario_Info.Modo_Envio.SolicitarVerificar || SolicitudUsuarioInfo.ModoEnvio == CLS_SolicitudUsuario_Info.Modo_Envio.Verificar)
             {
-                controlProceso = new ProcessCtrl(ProcessCtrl.DailyProcessType.DD, ProcessCtrl.StatusProcessType.OK, "DD (" + strTipoComprobante + ")\n" + Descripcion1);
+                controlProceso = new ProcessCtrl(ProcessCtrl.DailyProcessType.DD, Estatus, "DD (" + strTipoComprobante + ")\n" + Descripcion1);
             }
             else if (SolicitudUsuarioInfo.ModoEnvio == CLS_SolicitudUsuario_Info.Modo_Envio.DescargarXML)
             {
-                controlProceso = new ProcessCtrl(ProcessCtrl.DailyProcessType.DE, ProcessCtrl.StatusProcessType.OK, "DE (" + strTipoComprobante + ")\n" + Descripcion1);
+                controlProceso = new ProcessCtrl(ProcessCtrl.DailyProcessType.DE, Estatus, "DE (" + strTipoComprobante + ")\n" + Descripcion1);
+            }
+            else
+            {
+                controlProceso = new ProcessCtrl(ProcessCtrl.DailyProcessType.None, Estatus, "(" + strTipoComprobante + ")\n" + Descripcion1);
             }
 
             return controlProceso;
