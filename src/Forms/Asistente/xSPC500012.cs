@@ -139,6 +139,7 @@ namespace SATProcessWinForm.Forms.Asistente
                 {
                     ProcessService();
                     Result = InstallCompleted;
+                    return Result;
                 }
                 else
                 {
@@ -225,6 +226,7 @@ namespace SATProcessWinForm.Forms.Asistente
                 _CallBack.FireEvent(new NASA.PROCNASA.BackgroundTask.CLS_BackgroundResponseInfo { StepCustom = "SHOW_LOADING", MssgGral = "Espere un momento", MssgDet = "Guardando configuración de los documentos programados..." });
 
                 bool credentialsCheck = VerifyChangesInProjects();
+                bool allSaved = true;
 
                 CLS_StandardSchedulingDocument schedulingDocument = new CLS_StandardSchedulingDocument(new CLS_SchedulingDocument_BAL(""), new CLS_SchedulingCompanies_BAL(""), "");
 
@@ -314,8 +316,10 @@ namespace SATProcessWinForm.Forms.Asistente
                                     schedulingDocument.NewSchedulingDocumentRecurrente(schedulingDocumentInfo, scheduledTask, recalculatedValues, ProjectsToDelete);
                                 }
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                allSaved = false;
+                                _CallBack.FireEvent(new NASA.PROCNASA.BackgroundTask.CLS_BackgroundResponseInfo { StepCustom = "ERROR", MssgError = "SaveDocumentTypes: " + ex.Message });
                             }
                         }
                     }
@@ -323,7 +327,7 @@ namespace SATProcessWinForm.Forms.Asistente
                     {
                     }
                 }
-                return true;
+                return allSaved;
             }
             catch (Exception e)
             {
