@@ -43,7 +43,7 @@ namespace LORVAVEX.MINETRA.WinForms.Common.Classes
             foreach (GridColumn column in detailColumns)
                 table.Columns.Add(table.Columns.Contains(column.Caption) ? detailView.ViewCaption + " " + column.Caption : column.Caption);
 
-            for (int row = 0; row < masterView.RowCount; row++)
+            for (int row = 0; row < masterView.DataRowCount; row++)
             {
                 object[] master = masterColumns.Select(c => (object)masterView.GetRowCellDisplayText(row, c)).ToArray();
                 GridView detail = masterView.GetDetailView(row, 0) as GridView;
