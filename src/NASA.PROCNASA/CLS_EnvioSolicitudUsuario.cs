@@ -39,8 +39,8 @@ namespace NASA.PROCNASA
             {
                 DataTable cfdis = SqlHelper.ExecuteDataTable(connectionString,
                     @"SELECT ""FechaFacturacionSAT""::date AS ""Fecha"", ""TipoComprobante"" FROM ""gMaestraSAT""
-                      WHERE ""FechaFacturacionSAT"" BETWEEN @begin AND @end",
-                    SqlHelper.Parameter("begin", beginDate), SqlHelper.Parameter("end", endDate));
+                      WHERE ""FechaFacturacionSAT"" >= @begin AND ""FechaFacturacionSAT"" < @end",
+                    SqlHelper.Parameter("begin", beginDate), SqlHelper.Parameter("end", endDate.Date.AddDays(1)));
 
                 for (DateTime day = beginDate.Date; day <= endDate.Date; day = day.AddDays(1))
                 {
