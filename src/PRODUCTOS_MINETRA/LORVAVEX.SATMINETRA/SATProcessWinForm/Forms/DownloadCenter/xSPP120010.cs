@@ -869,11 +869,11 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                                                 "información", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                         {
                             CallBack.FireEvent(new CLS_BackgroundResponseInfo() { StepCustom = "SHOW_LOADING", MssgGral = "Espere un momento", MssgDet = "Abriendo los meses cerrados del rango solicitado..." });
-                            foreach (var ItemMonth in ClosedMonths.GroupBy(x => x.startDate))
+                            foreach (var ItemMonth in ClosedMonths)
                             {
                                 try
                                 {
-                                    CLS_ProjectSolicitud_Info _ProjectSolicitud = ItemMonth.First();
+                                    CLS_ProjectSolicitud_Info _ProjectSolicitud = ItemMonth;
                                     CLS_ImportIncidents_BAL _ImportIncidents_BAL = new CLS_ImportIncidents_BAL(_ProjectSolicitud.project.EbookConnectionString);
                                     _ProjectSolicitud.isClosedMonth = !_ImportIncidents_BAL.OpenMonth(_ProjectSolicitud.startDate.Month, _ProjectSolicitud.startDate.Year, _ProjectSolicitud.project.Id);
                                 }
