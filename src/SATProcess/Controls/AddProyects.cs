@@ -104,7 +104,7 @@ namespace SATProcessWinForm.Controls
                 Settings.Default.Save();
 
                 //Guarda en archivo
-                projectPermission.UserInitials = ConfigurationInfo.MinetraUserInitials;
+                projectPermission.UserInitials = !string.IsNullOrWhiteSpace(ConfigurationInfo.MinetraUserInitials) ? ConfigurationInfo.MinetraUserInitials : GLOBAL.gUsuario.Iniciales;
                 projectPermission.Projects = (List<Project>)ProjectsGridControl.DataSource;
                 PermissionInstance.Save(projectPermission);
 
@@ -302,7 +302,7 @@ namespace SATProcessWinForm.Controls
             }
             catch
             {
-
+                throw;
             }
         }
 
