@@ -212,6 +212,8 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                     item.CheckState = CheckState.Unchecked;
                 }
 
+                SelectAll = false;
+
                 MessageBox.Show("checkedListBoxControl1_ItemCheck: " + ex.Message, "Error.", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -780,7 +782,8 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                         }
                     }
 
-                    ReglaComboBoxEdit.SelectedIndex = 0;
+                    if (ReglaComboBoxEdit.SelectedIndex < 0)
+                        ReglaComboBoxEdit.SelectedIndex = 0;
                     TimetimeEdit.EditValue = DocumentTypeInfo.DefaultExecutionTime;
                 }
             }
