@@ -123,9 +123,21 @@ namespace SATProcess.Tests
             GridView detail = Ui.Field<GridView>(form, "DetailGridView");
             string[] requests = Ui.Run(() => Enumerable.Range(0, detail.RowCount)
                 .Select(i => $"{detail.GetRowCellValue(i, "IdSolicitud")} {detail.GetRowCellValue(i, "TipoComprobante")} {detail.GetRowCellValue(i, "EstatusShort")} {detail.GetRowCellValue(i, "EstatusLong")}").ToArray());
+            // A day whose only document has no company: the list is empty.
+            DevExpress.XtraGrid.GridControl grid = Ui.Field<DevExpress.XtraGrid.GridControl>(form, "DocumentsGridControl");
+            object shown = Ui.Run(() =>
+            {
+                Ui.Field<DateEdit>(form, "StartDateEdit").EditValue = DateTime.Today.AddDays(-10);
+                Ui.Field<DateEdit>(form, "EndDateEdit").EditValue = DateTime.Today.AddDays(-10);
+                Ui.Field<SimpleButton>(form, "SearchSimpleButton").PerformClick();
+                return grid.DataSource;
+            });
+            Ui.WaitUntil(() => grid.DataSource != shown && Ui.Field<SimpleButton>(form, "SearchSimpleButton").Enabled);
+            int companies = Ui.Run(() => view.RowCount);
             Ui.Close(form);
 
             Assert.Equal(new[] { "SAT-A1 Emitido Finalizado Finalizado", "SAT-A2 Recibido Reintentar Detenido" }, requests);
+            Assert.Equal(0, companies);
         }
 
         [Fact]

@@ -324,7 +324,8 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                             ids.Add(x.Id);
                         });
 
-                        dt = dt.Select("CompanyId IN (" + string.Join(", ", ids) + ")").CopyToDataTable();
+                        DataRow[] authorizedRows = dt.Select("CompanyId IN (" + string.Join(", ", ids) + ")");
+                        dt = authorizedRows.Any() ? authorizedRows.CopyToDataTable() : dt.Clone();
                     }
                 }
 

@@ -858,14 +858,15 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                     }
                 }
 
-                if (ShowDetails)
+                if (ShowDetails && iData != null)
                 {
                     //Filtramos por empresas autorizadas
                     if (projectPermission != null && projectPermission.Projects.Any())
                     {
                         List<int> ids = new List<int>();
                         projectPermission.Projects.ForEach(x => { ids.Add(x.Id); });
-                        iData = iData.Select("CompanyId IN (" + string.Join(", ", ids) + ")").CopyToDataTable();
+                        DataRow[] authorizedRows = iData.Select("CompanyId IN (" + string.Join(", ", ids) + ")");
+                        iData = authorizedRows.Any() ? authorizedRows.CopyToDataTable() : iData.Clone();
                     }
 
                     var DtSATrequest = AddUserRequest(iData);//Buscamos las solicitudes internas del sistema.
@@ -948,7 +949,8 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                         {
                             List<int> ids = new List<int>();
                             permiso.Projects.ForEach(x => { ids.Add(x.Id); });
-                            iData = iData.Select("CompanyId IN (" + string.Join(", ", ids) + ")").CopyToDataTable();
+                            DataRow[] authorizedRows = iData.Select("CompanyId IN (" + string.Join(", ", ids) + ")");
+                            iData = authorizedRows.Any() ? authorizedRows.CopyToDataTable() : iData.Clone();
                         }
 
                     }
