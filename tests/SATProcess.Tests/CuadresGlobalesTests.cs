@@ -87,8 +87,10 @@ namespace SATProcess.Tests
 
             xANR200012 light = Search<xANR200012>("Cuadres Globales (Versión Ligera)", 1);
             int lightRows = Ui.Run(() => Ui.Field<DataTable>(light, "dtEmpresasPorcentaje").Rows.Count);
+            object chosen = Ui.Run(() => Ui.Field<LookUpEdit>(light, "ProjectsLookUpEdit").EditValue);
             Ui.Close(light);
             Assert.Equal(12, lightRows);
+            Assert.Equal(1, Convert.ToInt32(chosen));
         }
 
         [Fact]

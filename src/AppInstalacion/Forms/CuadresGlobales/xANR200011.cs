@@ -319,6 +319,7 @@ namespace SATProcessWinForm.Forms.CuadresGlobales
         {
             try
             {
+                object previousProject = ProjectsLookUpEdit.EditValue;
                 DataTable projects = permission.GetTableProjects(gUsuario.Iniciales, "");
                 if (ProjectId > 0)
                 {
@@ -336,6 +337,8 @@ namespace SATProcessWinForm.Forms.CuadresGlobales
                 ProjectsLookUpEdit.Properties.DisplayMember = "PROJECTNAME";
                 ProjectsLookUpEdit.Properties.ValueMember = "PROJECTID";
                 ProjectsLookUpEdit.ItemIndex = 0;
+                if (previousProject != null)
+                    ProjectsLookUpEdit.EditValue = previousProject;
             }
             catch (Exception ex)
             {

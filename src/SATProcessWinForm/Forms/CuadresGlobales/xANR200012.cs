@@ -340,6 +340,7 @@ namespace SATProcessWinForm.Forms.CuadresGlobales
         {
             try
             {
+                object previousProject = ProjectsLookUpEdit.EditValue;
                 DataTable dtProjects = permission.GetTableProjects(gUsuario.Iniciales, "");
 
                 if (ProjectId > 0)
@@ -358,6 +359,8 @@ namespace SATProcessWinForm.Forms.CuadresGlobales
                 ProjectsLookUpEdit.Properties.DisplayMember = "PROJECTNAME";
                 ProjectsLookUpEdit.Properties.ValueMember = "PROJECTID";
                 ProjectsLookUpEdit.ItemIndex = 0;
+                if (previousProject != null)
+                    ProjectsLookUpEdit.EditValue = previousProject;
             }
             catch (Exception ex)
             {
