@@ -373,7 +373,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                             }
                             catch
                             {
-                                //Nothing to do
+                                throw;
                             }
                         }
                     }
