@@ -42,10 +42,10 @@ namespace SATProcessCore.BusinessLayer
                     @"SELECT @year AS ""ANIO"", m AS ""NUMEROMES"",
                              (ARRAY['01. Enero', '02. Febrero', '03. Marzo', '04. Abril', '05. Mayo', '06. Junio', '07. Julio', '08. Agosto',
                                     '09. Septiembre', '10. Octubre', '11. Noviembre', '12. Diciembre'])[m] AS ""MES"",
-                             CAST(CASE WHEN c.""ProjectID"" IS NULL THEN 0 WHEN c.""TotalCFDI"" = 0 THEN 1
-                                       ELSE c.""Coincidentes"" * 1.0 / c.""TotalCFDI"" END AS real) AS ""PORCENTAJE"",
                              CAST(CASE WHEN c.""ProjectID"" IS NULL THEN 0 WHEN c.""TotalMetadatos"" = 0 THEN 1
-                                       ELSE c.""Coincidentes"" * 1.0 / c.""TotalMetadatos"" END AS real) AS ""PORCENTAJEMETADATOS"",
+                                       ELSE c.""Coincidentes"" * 1.0 / c.""TotalMetadatos"" END AS real) AS ""PORCENTAJE"",
+                             CAST(CASE WHEN c.""ProjectID"" IS NULL THEN 0 WHEN c.""TotalCFDI"" = 0 THEN 1
+                                       ELSE c.""Coincidentes"" * 1.0 / c.""TotalCFDI"" END AS real) AS ""PORCENTAJEMETADATOS"",
                              p.""Name"" AS ""PROYECTO"", p.""Id"" AS ""PROJECTID"",
                              COALESCE(c.""CuadraCantidad"" AND c.""CuadraTotal"" AND c.""CuadraVigentes"" AND c.""CuadraCancelados""
                                       AND c.""Coincidentes"" = c.""TotalMetadatos"" AND c.""Coincidentes"" = c.""TotalCFDI"", false) AS ""CERRADO"",

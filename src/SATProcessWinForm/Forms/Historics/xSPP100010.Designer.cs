@@ -24,8 +24,8 @@ namespace SATProcessWinForm.Forms.Historics
             this.XmlMemoEdit.Dock = System.Windows.Forms.DockStyle.Fill;
             this.XmlMemoEdit.Name = "XmlMemoEdit";
             this.XmlMemoEdit.Properties.ReadOnly = true;
-            this.XmlMemoEdit.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.XmlMemoEdit.WordWrap = false;
+            this.XmlMemoEdit.Properties.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.XmlMemoEdit.Properties.WordWrap = false;
             this.XmlMemoEdit.TabIndex = 0;
             // 
             // xSPP100010

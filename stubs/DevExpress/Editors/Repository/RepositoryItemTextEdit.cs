@@ -1,5 +1,6 @@
 // Stand-in for DevExpress: settings of text editors; the editor that owns them re-applies them when they change.
 using System;
+using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors.Repository
 {
@@ -26,5 +27,27 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
+        private ScrollBars scrollBars = ScrollBars.Vertical;
+        private bool wordWrap = true;
+
+        public ScrollBars ScrollBars
+        {
+            get { return scrollBars; }
+            set
+            {
+                scrollBars = value;
+                OnChanged();
+            }
+        }
+
+        public bool WordWrap
+        {
+            get { return wordWrap; }
+            set
+            {
+                wordWrap = value;
+                OnChanged();
+            }
+        }
     }
 }

@@ -36,7 +36,12 @@ namespace DevExpress.XtraEditors
         {
             Multiline = true;
             AcceptsReturn = true;
-            ScrollBars = ScrollBars.Vertical;
+            ScrollBars = Properties.ScrollBars;
+            Properties.Changed += (sender, e) =>
+            {
+                ScrollBars = Properties.ScrollBars;
+                WordWrap = Properties.WordWrap;
+            };
         }
 
         public new RepositoryItemMemoEdit Properties
