@@ -93,6 +93,7 @@ namespace SATProcess.Tests
         {
             xANC510011 form = Open(out GridView days);
             string[] unbalanced = Enumerable.Range(0, Ui.Run(() => days.RowCount)).Select(i => Row(days, i)).ToArray();
+            int details = Ui.Run(() => ((GridView)days.GetDetailView(0, 0)).RowCount);
             Ui.Run(() => Ui.Field<BarButtonItem>(form, "MostrarOcultarCompletosBarButtonItem").PerformClick());
             Ui.WaitUntil(() => days.RowCount == 31 && form.bEnableEvents);
             string sixth = Row(days, 5);
@@ -100,6 +101,7 @@ namespace SATProcess.Tests
             Close(form);
 
             Assert.Equal(new[] { "2025-03-05 2 1 0" }, unbalanced);
+            Assert.Equal(1, details);
             Assert.Equal("2025-03-06 1 1 1", sixth);
             Assert.Equal("Ocultar Completados", caption);
 

@@ -72,7 +72,7 @@ namespace SATProcessWinForm.Forms.SATWSProcess
         {
             int reg = 0;
             DataTable dtComprobantes = new DataTable();
-            dtComprobantes = ob.Copy();
+            dtComprobantes = ob.DataSet != null ? ob.DataSet.Copy().Tables[ob.DataSet.Tables.IndexOf(ob)] : ob.Copy();
             while (reg < dtComprobantes.Rows.Count)
             {
                 if (Convert.ToInt32(dtComprobantes.Rows[reg]["Status"]) == 1)
