@@ -231,6 +231,7 @@ namespace SATProcessWinForm.Controls
                 _CallBack.FireEvent(new CLS_BackgroundResponseInfo() { StepCustom = "SHOW_LOADING", MssgGral = "Espere un momento", MssgDet = "Guardando configuración de los documentos programados..." });
 
                 bool IsProjectsChanged = updateDocuments ? updateDocuments : VerifyChangesInProjects();
+                bool AllSaved = true;
 
                 ISchedulingDocument ISchedulingDocument_BAL = new CLS_SchedulingDocument_BAL("");
                 ISchedulingCompanies ISchedulingCompanies_BAL = new CLS_SchedulingCompanies_BAL("");
@@ -323,13 +324,17 @@ namespace SATProcessWinForm.Controls
                                     StandardSchedulingDocument.NewSchedulingDocumentRecurrente(SchedulingDocumentInfo, ScheduledTask, RecalculatedValuesScheduledDocuments, ProjectsToDelete);
                                 }
                             }
-                            catch { }
+                            catch (Exception ex)
+                            {
+                                AllSaved = false;
+                                _CallBack.FireEvent(new CLS_BackgroundResponseInfo() { StepCustom = "ERROR", MssgError = "SaveDocumentTypes: " + ex.Message });
+                            }
                         }
                     }
-                    catch { }
+                    catch { AllSaved = false; }
                 }
 
-                return true;
+                return AllSaved;
             }
             catch (Exception ex)
             {
