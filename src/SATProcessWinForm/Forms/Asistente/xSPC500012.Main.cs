@@ -48,7 +48,7 @@ namespace SATProcessWinForm.Forms.Asistente
         /// <summary>La cuadrícula de la página de proyectos: la del control AddProyects que la forma.</summary>
         private GridControl ProjectsGridControl;
 
-        // Los tipos de documento de SaveDocumentTypes (primera parte). La página de documentos es el control
+        // Los tipos de documento de SaveDocumentTypes (xSPC500012.Saving.cs). La página de documentos es el control
         // DocumentDownload: las empresas que se eligen en xSPP170010 quedan en sus listas, así que la página se guarda
         // con su propio SaveDocumentTypes y estas listas no se llenan.
         private CLS_StandardDocumentType StandardDocumentType;
