@@ -1,4 +1,4 @@
-// Namespaces that first-commit files import but that hold none of the types they use.
+// Namespaces that the program's files import but that hold none of the types they use.
 namespace SATProcessCore.EntityObjects.Miscellaneous { }
 namespace LORVAVEX.MINETRA.GLib.Criptografia { }
 namespace LORVAVEX.MINETRA.Satelites.AuditaNET.Core.EntityObjects.Enums { }
@@ -20,7 +20,7 @@ namespace SATProcessCore.EntityObjects.Enums.Extraction { }
 namespace SATProcessCore.EntityObjects.Utilities.ProjectConfiguration { }
 namespace SATProcessCore.BusinessLayer.DownloadCenter.Calculations { }
 namespace SATProcessCore.EntityObjects.DownloadCenter.Calculations { }
-// Namespaces that first-commit files import but that hold nothing of this program.
+// Namespaces that the program's files import but that hold nothing of this program.
 namespace LORVAVEX.MINETRA.WinForms.Controls { }
 namespace LORVAVEX.MINETRA.Procnasa.BusinessLayer.Statistics { }
 namespace LORVAVEX.MINETRA.Procnasa.DataAccess.Controls { }

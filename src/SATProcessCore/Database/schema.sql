@@ -29,7 +29,7 @@ CREATE TABLE IF NOT EXISTS "ProjectConfig" (
 );
 
 -- User download requests and the SAT requests they are split into.
--- Estatus (the values of the first-commit lists of xANC710010/xSPR790010): 0 Procesando, 1 Detenido, 2 Completado,
+-- Estatus (the values of the lists of xANC710010/xSPR790010): 0 Procesando, 1 Detenido, 2 Completado,
 -- 3 En espera, 4 En espera de recursos disponibles, 5 Reagendada, 6 Esperando metadatos; 7 Fallida.
 -- TipoComprobante: 0 Emitidos, 1 Recibidos. TipoEjecucion: 0 Diaria, 1 Semanal, 2 Mensual.
 -- ModoEnvio: 0 DescargarXML, 1 Verificar, 2 SolicitarVerificar, 3 NoAutomatico.
