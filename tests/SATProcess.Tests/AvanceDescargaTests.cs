@@ -52,7 +52,7 @@ namespace SATProcess.Tests
             Ui.WaitUntil(() => requests.RowCount == requestCount && console.bEnableEvents);
             Ui.Run(() => { requests.ClearSelection(); requests.SelectRow(request); });
             xANC510011 form = Dialogs.Open<xANC510011>(() => Ui.Field<BarButtonItem>(console, "ShowMetadataBarButtonItem").PerformClick());
-            GridView shown = days = Ui.Field<GridView>(form, "MasterGridView");
+            days = Ui.Field<GridView>(form, "MasterGridView");
             Ui.WaitUntil(() => Ui.Field<BarButtonItem>(form, "ExportacionLinealExcelBarButtonItem").Enabled && form.bEnableEvents);
             return form;
         }

@@ -185,9 +185,7 @@ namespace SATProcessWinForm.Forms.CuadresGlobales
 			{
                 if (firstExecution) { return; }
                 if (this.dtEmpresasPorcentaje.Rows.Count == 0) { e.Appearance.BackColor = Color.White; return; }
-                object Value = null;
-
-                Value = e.GetFieldValue(MesPivotGridField);
+                object Value = e.GetFieldValue(MesPivotGridField);
                 string MesSeleccionado = Value != null ?  Convert.ToString(Value) : string.Empty;
 
                 Value = e.GetFieldValue(ProjectPivotGridField);
@@ -243,9 +241,7 @@ namespace SATProcessWinForm.Forms.CuadresGlobales
                     return; 
                 }
 
-                object Value = null;
-
-                Value = e.GetFieldValue(MesPivotGridField);
+                object Value = e.GetFieldValue(MesPivotGridField);
                 string MesSeleccionado = Value != null ? Convert.ToString(Value) : string.Empty;
 
                 Value = e.GetFieldValue(ProjectPivotGridField);

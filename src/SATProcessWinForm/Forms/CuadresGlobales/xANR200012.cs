@@ -215,9 +215,7 @@ namespace SATProcessWinForm.Forms.CuadresGlobales
                     return;
                 }
 
-                object itemValue = null;
-
-                itemValue = e.GetFieldValue(MesPivotGridField);
+                object itemValue = e.GetFieldValue(MesPivotGridField);
                 var item = ((itemValue != null) ? Convert.ToString(itemValue) : string.Empty);
 
                 itemValue = e.GetFieldValue(ProjectPivotGridField);
@@ -270,9 +268,7 @@ namespace SATProcessWinForm.Forms.CuadresGlobales
                 if (dtEmpresasPorcentaje.Rows == null || dtEmpresasPorcentaje.Rows.Count <= 0)
                     return;
 
-                object itemValue = null;
-
-                itemValue = e.GetFieldValue(MesPivotGridField);
+                object itemValue = e.GetFieldValue(MesPivotGridField);
                 var item = ((itemValue != null) ? Convert.ToString(itemValue) : string.Empty);
 
                 itemValue = e.GetFieldValue(ProjectPivotGridField);

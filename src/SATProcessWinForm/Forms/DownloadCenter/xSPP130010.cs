@@ -1107,9 +1107,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
         {
             try
             {
-                DataTable dtUserRequest = new DataTable();
-
-                dtUserRequest = SolicitudUsuarioBAL.GetUserRequestsBySheduledDocumentId(IdSchedulingDocument); //Buscamos las solicitudes internas del sistema.
+                DataTable dtUserRequest = SolicitudUsuarioBAL.GetUserRequestsBySheduledDocumentId(IdSchedulingDocument); //Buscamos las solicitudes internas del sistema.
 
                 //realiza un recorrido dentro de datatable que trae las solicitudes de ingreso internas
                 foreach (DataRow DtRowUserRequest in dtUserRequest.Rows)
@@ -1163,8 +1161,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
         {
             try
             {
-                List<CLS_SolicitudInfo> solicitudes = new List<CLS_SolicitudInfo>();
-                solicitudes = getSolicitudesBal.getSolicitudMultiEmpresabyIdsGenerico(idGenerico, CompanyId);
+                List<CLS_SolicitudInfo> solicitudes = getSolicitudesBal.getSolicitudMultiEmpresabyIdsGenerico(idGenerico, CompanyId);
                 //realiza un recorrido dentro de datatable que trae las solicitudes de ingreso internas
                 foreach (CLS_SolicitudInfo iSolicitud in solicitudes)
                 {

@@ -330,7 +330,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                 }
 
 
-                DataTable SolicitudSAT = new DataTable();
+                DataTable SolicitudSAT;
 
                 if (DocumentKey == "CD_CFDI" || DocumentKey == "CD_METADATOS")
                     SolicitudSAT = AddSolicitudesSAT(dt, UserRequests);
@@ -361,9 +361,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
         {
             try
             {
-                List<CLS_SolicitudInfo> Solicitudes = new List<CLS_SolicitudInfo>();
-
-                Solicitudes = getSolicitudesBal.getSolicitudMultiEmpresabyIdsGenerico(idGenerico, CompanyId);
+                List<CLS_SolicitudInfo> Solicitudes = getSolicitudesBal.getSolicitudMultiEmpresabyIdsGenerico(idGenerico, CompanyId);
 
                 //Agregar o actualizar las filas para cada empresa
                 foreach (CLS_SolicitudInfo Solicitud in Solicitudes)

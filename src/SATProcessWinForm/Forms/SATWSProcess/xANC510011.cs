@@ -71,8 +71,7 @@ namespace SATProcessWinForm.Forms.SATWSProcess
         public DataTable OcultarEstatusOK(DataTable ob)
         {
             int reg = 0;
-            DataTable dtComprobantes = new DataTable();
-            dtComprobantes = ob.DataSet != null ? ob.DataSet.Copy().Tables[ob.DataSet.Tables.IndexOf(ob)] : ob.Copy();
+            DataTable dtComprobantes = ob.DataSet != null ? ob.DataSet.Copy().Tables[ob.DataSet.Tables.IndexOf(ob)] : ob.Copy();
             while (reg < dtComprobantes.Rows.Count)
             {
                 if (Convert.ToInt32(dtComprobantes.Rows[reg]["Status"]) == 1)
@@ -644,8 +643,7 @@ namespace SATProcessWinForm.Forms.SATWSProcess
                         }
                         else
                         {
-                            DataTable dtComprobantes = new DataTable();
-                            dtComprobantes = OcultarEstatusOK((DataTable)e.Response.Obj);
+                            DataTable dtComprobantes = OcultarEstatusOK((DataTable)e.Response.Obj);
                             ResumenGridControl.DataSource = dtComprobantes;
                             ResumenGridControl.Refresh();
                             MostrarOcultarCompletosBarButtonItem.Caption = "Mostrar Completados";

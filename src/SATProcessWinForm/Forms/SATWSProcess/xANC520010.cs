@@ -580,10 +580,8 @@ namespace SATProcessWinForm.Forms.SATWSProcess
 
         static DataTable MergeDataTables(DataTable dt1, DataTable dt2)
         {
-            DataTable mergedTable = new DataTable();
-
             // suponiendo que siempre tienen las mismas columnas
-            mergedTable = dt1.Clone();
+            DataTable mergedTable = dt1.Clone();
 
             // añadir filas de las tablas
             mergedTable.Merge(dt1);
@@ -983,7 +981,7 @@ namespace SATProcessWinForm.Forms.SATWSProcess
                 var gridView = sender as DevExpress.XtraGrid.Views.Grid.GridView;
 
                 // Calculo e porcentaje total
-                int totalRows = ((DevExpress.XtraGrid.Views.Base.BaseView)gridView).DataRowCount;
+                int totalRows = gridView.DataRowCount;
                 int qualifiedRows = 0;
 
                 string columnName = ((DevExpress.XtraGrid.GridSummaryItem)e.Item).FieldName;

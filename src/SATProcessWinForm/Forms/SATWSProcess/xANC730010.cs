@@ -205,8 +205,7 @@ namespace SATProcessWinForm.Forms.SATWSProcess
         {
             try
             {
-                CLS_SolicitudInfo solicitudInfo = new CLS_SolicitudInfo();
-                solicitudInfo = this.solicitudbal.GetByIdGenerico(idSolicitud);
+                CLS_SolicitudInfo solicitudInfo = this.solicitudbal.GetByIdGenerico(idSolicitud);
 
                 if (solicitudInfo == null) return;
 
