@@ -71,7 +71,7 @@ namespace SATProcessWinForm.Controls
         {
             string error = null;
 
-            if (getCriterioDescargaRadioGroup() == 1 && AllowsUUIDs(documentKey))
+            if (getCriterioDescargaRadioGroup() == (int)eDownloadBy.UUIDs && AllowsUUIDs(documentKey))
             {
                 string[] uuids = Lines();
                 if (uuids.Length == 0)
@@ -94,7 +94,7 @@ namespace SATProcessWinForm.Controls
         /// <summary>Lo capturado: el rango va del inicio de la fecha inicial al fin de la fecha final.</summary>
         public CLS_DownloadCenterTemplateFields_Info GetDownloadCenterTemplateFields(string documentKey)
         {
-            bool byUUIDs = getCriterioDescargaRadioGroup() == 1 && AllowsUUIDs(documentKey);
+            bool byUUIDs = getCriterioDescargaRadioGroup() == (int)eDownloadBy.UUIDs && AllowsUUIDs(documentKey);
             return new CLS_DownloadCenterTemplateFields_Info
             {
                 MetodoDescarga = byUUIDs ? eDownloadBy.UUIDs : eDownloadBy.RangoFechas,
@@ -124,7 +124,7 @@ namespace SATProcessWinForm.Controls
 
         private void ShowCriterion()
         {
-            bool byUUIDs = getCriterioDescargaRadioGroup() == 1;
+            bool byUUIDs = getCriterioDescargaRadioGroup() == (int)eDownloadBy.UUIDs;
             FechaInicialLabelControl.Visible = FechaInicialDateEdit.Visible = FechaFinalLabelControl.Visible = FechaFinalDateEdit.Visible = !byUUIDs;
             UUIDsMemoEdit.Visible = byUUIDs;
             Height = byUUIDs ? UUIDsHeight : DatesHeight;

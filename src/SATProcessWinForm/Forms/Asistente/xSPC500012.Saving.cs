@@ -404,7 +404,7 @@ namespace SATProcessWinForm.Forms.Asistente
                 {
                     task = new CLS_Task_Info("Cierres Mensuales", new DateTime(2000, 1, 1, 0, 0, 0), eProcessType.Closures)
                     {
-                        Key = "d900bd82-811d-49dc-8684-5a23b4abcaae",
+                        Key = MonthlyClosingsKey,
                         Retries = 3,
                         RetryTime = 60,
                         DaysOfMonth = new int[] { Convert.ToInt32(DayVerificationOfMonthlyClosingsSpinEdit.EditValue) }

@@ -282,7 +282,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                             {
 
                                 eDocumentType oDocumentType = (eDocumentType)Enum.Parse(typeof(eDocumentType), DocumentTypeInfo.DocumentKey, true);
-                                if (ctrl_DownloadCenterTemplateFields1.getCriterioDescargaRadioGroup() == 1)
+                                if (ctrl_DownloadCenterTemplateFields1.getCriterioDescargaRadioGroup() == (int)eDownloadBy.UUIDs)
                                 {
                                     foreach (CheckedListBoxItem ListItem in checkedListBoxControl.Items)
                                     {
@@ -383,7 +383,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                         this.layoutControlItem5.Visibility = LayoutVisibility.Always;
                         this.MonthRulelayoutControlItem.Visibility = LayoutVisibility.Always;
 
-                        if (this.ReglasMensualescomboBoxEdit.SelectedIndex == 0)
+                        if (this.ReglasMensualescomboBoxEdit.SelectedIndex == (int)eReglasMensuales.DiasEspecificos)
                         {
                             this.DaysOfMonthlayoutControlItem.Visibility = LayoutVisibility.Always;
                         }
@@ -400,7 +400,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
 
         private void ReglasMensualescomboBoxEdit_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (ReglasMensualescomboBoxEdit.SelectedIndex == 0)
+            if (ReglasMensualescomboBoxEdit.SelectedIndex == (int)eReglasMensuales.DiasEspecificos)
             {
                 WeekOfDaylayoutControlItem.Visibility = LayoutVisibility.Never;
                 DaysOfMonthlayoutControlItem.Visibility = LayoutVisibility.Always;
@@ -842,7 +842,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                 StringComparison comparison = StringComparison.OrdinalIgnoreCase;
                 bool isMetadata = DocumentTypeInfo.DocumentKey.Equals("CD_METADATOS", comparison);
 
-                if (isMetadata && autoFilledCheckEdit.Checked && Convert.ToInt32(oDownloadCenterTemplateFields_Info.CriterioDescarga) == 0)
+                if (isMetadata && autoFilledCheckEdit.Checked && Convert.ToInt32(oDownloadCenterTemplateFields_Info.CriterioDescarga) == (int)eDownloadBy.RangoFechas)
                 {
                     if ((FechaFinal.AddSeconds(1) - FechaInicial).Days == DateTime.DaysInMonth(FechaInicial.Year, FechaInicial.Month) &&
                         FechaFinal < ActualDate.Date.AddDays(1).AddSeconds(-1))
@@ -953,7 +953,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                     {
                         oDownloadCenterTemplateFields_Info.IdDocumentoProgramado = SchedulingDocumentId;
                         int idTempleteFields = TemplateFieldsBall.Save(oDownloadCenterTemplateFields_Info);
-                        if (Convert.ToInt32(oDownloadCenterTemplateFields_Info.CriterioDescarga) == 1)
+                        if (Convert.ToInt32(oDownloadCenterTemplateFields_Info.CriterioDescarga) == (int)eDownloadBy.UUIDs)
                         {
                             List<string> ListUUIDs = ConvertTextToList(oDownloadCenterTemplateFields_Info.UUIDs);
                             UUIDToDownloadBAL.BulkInsertUUIDs(idTempleteFields, ListUUIDs);
@@ -1136,7 +1136,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                 if (!DocumentTypeInfo.DocumentKey.Equals("CD_CFDI", comparison) && !DocumentTypeInfo.DocumentKey.Equals("CD_METADATOS", comparison))
                     return;
 
-                if (CriterioDescarga != 0)
+                if (CriterioDescarga != (int)eDownloadBy.RangoFechas)
                     return;
 
 

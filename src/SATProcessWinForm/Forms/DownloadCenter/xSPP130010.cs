@@ -555,7 +555,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                     IDownloadCenterTemplateFields dctf_bal = new CLS_DownloadCenterTemplateFields_BAL("");
                     var infoDCTF = dctf_bal.GetEntityObjectByIdDocumentoProgramado(Id);
 
-                    if (Convert.ToInt32(infoDCTF.CriterioDescarga) == 1)
+                    if (Convert.ToInt32(infoDCTF.CriterioDescarga) == (int)eDownloadBy.UUIDs)
                     {
                         ContainsUserRequests = false;
                     }
@@ -679,7 +679,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                 int ExecutionType = Convert.ToInt32(iRow["ExecutionType"]);
                 bool deleteSequence = false;
 
-                if (ExecutionType == 1)
+                if (ExecutionType == (int)eExecutionType.Recurrente)
                 {
                     answer = MessageBox.Show("¿Desea eliminar la secuencia del documento programado?", "Información.", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
 

@@ -141,16 +141,16 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                             case "Por iniciar":
                             case "Reagendar":
                             case "Reintentar":
-                                _value = 0;
+                                _value = (int)eStatus.Scheduling;
                                 break;
                             case "En proceso":
-                                _value = 1;
+                                _value = (int)eStatus.InProcess;
                                 break;
                             case "Finalizado":
-                                _value = 2;
+                                _value = (int)eStatus.Completed;
                                 break;
                             case "Error":
-                                _value = 3;
+                                _value = (int)eStatus.Error;
                                 break;
                         }
 

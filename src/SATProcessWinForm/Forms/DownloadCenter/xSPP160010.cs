@@ -151,7 +151,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                     {
                         case eDocumentType.CSD:
                         case eDocumentType.CSFD:
-                            if (CriterioDescarga == 1)
+                            if (CriterioDescarga == (int)eDownloadBy.UUIDs)
                             {
                                 BitacoraGridView.ClearGrouping();
                                 CompanyGridColumn.Visible = false;
@@ -250,7 +250,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                     CLS_DownloadCenterTemplateFields_Info _template = new CLS_DownloadCenterTemplateFields_BAL(CentralConnectionString).GetEntityObjectByIdDocumentoProgramado(SchedulingDocumentId);
                     this.CriterioDescarga = Convert.ToInt32(_template.CriterioDescarga);
 
-                    if (CriterioDescarga == 1)
+                    if (CriterioDescarga == (int)eDownloadBy.UUIDs)
                     {
                         _newTable.Columns.Add("ExecutionStartDate", typeof(DateTime));
                     }
@@ -298,7 +298,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                             _newTable.Merge(_table);
                         }
 
-                        if (CriterioDescarga == 1)
+                        if (CriterioDescarga == (int)eDownloadBy.UUIDs)
                         {
                             DataTable _uuidLog = new LogUUIDsBAL(CentralConnectionString).GetLogBySchedulingDocumentId(SchedulingDocumentId);
 

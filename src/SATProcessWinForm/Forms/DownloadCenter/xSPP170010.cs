@@ -341,7 +341,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                         TimelayoutControlItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                         MonthRulelayoutControlItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
 
-                        if (ReglasMensualescomboBoxEdit.SelectedIndex == 0)
+                        if (ReglasMensualescomboBoxEdit.SelectedIndex == (int)ServerZeroCore.Global.Enumeradores.eReglasMensuales.DiasEspecificos)
                         {
                             DaysOfMonthlayoutControlItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                         }
@@ -358,7 +358,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
 
         private void ReglasMensualescomboBoxEdit_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (ReglasMensualescomboBoxEdit.SelectedIndex == 0)
+            if (ReglasMensualescomboBoxEdit.SelectedIndex == (int)ServerZeroCore.Global.Enumeradores.eReglasMensuales.DiasEspecificos)
             {
                 WeekOfDaylayoutControlItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 DaysOfMonthlayoutControlItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;

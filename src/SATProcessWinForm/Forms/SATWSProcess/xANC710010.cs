@@ -568,7 +568,7 @@ namespace SATProcessWinForm.Forms.SATWSProcess
                     string IdAuditaNetEstatusSolicitud = "EstatusSolicitud";
                     string IdAuditaInterno = "IdInterno";
 
-                    if (Convert.ToInt32(drv[IdAuditaNetEstatusSolicitud].ToString()) != 1)
+                    if (Convert.ToInt32(drv[IdAuditaNetEstatusSolicitud].ToString()) != (int)LORVAVEX.MINETRA.Satelites.AuditaNET.Core.EntityObjects.SATWSProcess.CLS_SolicitudUsuario_Info.Estatus_Solicitud.Detenido)
                     {
                         MessageBox.Show("Solo se pueden reintentar las solicitudes con estatus Detenido", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
@@ -893,7 +893,7 @@ namespace SATProcessWinForm.Forms.SATWSProcess
                     string estatusSolicitud = ((DataRowView)view.GetRow(e.RowHandle)).Row["EstatusSolicitud"].ToString();
                     int estatus = Convert.ToInt32(estatusSolicitud);
 
-                    if(estatus == 1)
+                    if(estatus == (int)LORVAVEX.MINETRA.Satelites.AuditaNET.Core.EntityObjects.SATWSProcess.CLS_SolicitudUsuario_Info.Estatus_Solicitud.Error)
                     {
                         e.Appearance.ForeColor = System.Drawing.Color.Red;
                         e.HighPriority = true;
