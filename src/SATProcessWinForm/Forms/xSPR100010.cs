@@ -220,27 +220,27 @@ namespace SATProcessWinForm.Forms
 
                     List<ProcessCtrl> Lista = new List<ProcessCtrl>();
                     List<CLS_SolicitudUsuario_Info> FilteredList = SolicitudesList.Where(x => x.Fecha.ToString("yyyy-MM-dd") == AuxiliarDate.ToString("yyyy-MM-dd")).ToList();
-                    int Ok = FilteredList.Count(x => x.EstatusSolicitud != CLS_SolicitudUsuario_Info.Estatus_Solicitud.Fallida);
-                    int Proc = FilteredList.Count(x => x.EstatusSolicitud == CLS_SolicitudUsuario_Info.Estatus_Solicitud.Completada);
-                    int Nook = FilteredList.Count(x => x.EstatusSolicitud == CLS_SolicitudUsuario_Info.Estatus_Solicitud.Pendiente);
-                    int Process = FilteredList.Count(x => x.EstatusSolicitud == CLS_SolicitudUsuario_Info.Estatus_Solicitud.Detenida);
+                    int Total = FilteredList.Count(x => x.EstatusSolicitud != CLS_SolicitudUsuario_Info.Estatus_Solicitud.Fallida);
+                    int Completadas = FilteredList.Count(x => x.EstatusSolicitud == CLS_SolicitudUsuario_Info.Estatus_Solicitud.Completada);
+                    int Pendientes = FilteredList.Count(x => x.EstatusSolicitud == CLS_SolicitudUsuario_Info.Estatus_Solicitud.Pendiente);
+                    int Detenidas = FilteredList.Count(x => x.EstatusSolicitud == CLS_SolicitudUsuario_Info.Estatus_Solicitud.Detenida);
 
                     string Mensaje = string.Empty;
-                    if (Ok > 0)
+                    if (Total > 0)
                     {
-                        if (Proc == Ok && Nook == 0 && Process == 0)
+                        if (Completadas == Total && Pendientes == 0 && Detenidas == 0)
                         {
-                            Mensaje = string.Format("{0} de {1} Solicitud(es) Completadas.", Proc, Ok);
+                            Mensaje = string.Format("{0} de {1} Solicitud(es) Completadas.", Completadas, Total);
                             Lista.Add(new ProcessCtrl( ProcessCtrl.DailyProcessType.None, ProcessCtrl.StatusProcessType.OK, Mensaje) { Date = AuxiliarDate, ProjectID = ProjectId, });
                         }
-                        else if (Nook > 0 && Process == 0)
+                        else if (Pendientes > 0 && Detenidas == 0)
                         {
-                            Mensaje = string.Format("{0} de {1} Solicitud(es) En Proceso.", Nook, Ok);
+                            Mensaje = string.Format("{0} de {1} Solicitud(es) En Proceso.", Pendientes, Total);
                             Lista.Add(new ProcessCtrl(ProcessCtrl.DailyProcessType.None, ProcessCtrl.StatusProcessType.Processing, Mensaje) { Date = AuxiliarDate, ProjectID = ProjectId, });
                         }
-                        else if (Process > 0)
+                        else if (Detenidas > 0)
                         {
-                            Mensaje = string.Format("{0} de {1} Solicitud(es) Con Error(es).", Process, Ok);
+                            Mensaje = string.Format("{0} de {1} Solicitud(es) Con Error(es).", Detenidas, Total);
                             Lista.Add(new ProcessCtrl(ProcessCtrl.DailyProcessType.None, ProcessCtrl.StatusProcessType.Stopped, Mensaje) { Date = AuxiliarDate, ProjectID = ProjectId, });
                         }
                     }

@@ -254,10 +254,10 @@ namespace SATProcessWinForm.Forms.Blobs
                     return;
                 }
 
-                using (Forms.Historics.xSPP100010 xSPP100010BAL = new Forms.Historics.xSPP100010())
+                using (Forms.Historics.xSPP100010 frmXml = new Forms.Historics.xSPP100010())
                 {
-                    xSPP100010BAL.Xml = xml;
-                    xSPP100010BAL.ShowDialog();
+                    frmXml.Xml = xml;
+                    frmXml.ShowDialog();
                 }
 
                 return;

@@ -529,23 +529,23 @@ namespace SATProcessWinForm.Forms.CuadresGlobales
                 IsCentral = Funciones.IsCentral("", 0);
                 permission = IsCentral ? SATProcessCore.BusinessLayer.Permissions.CLS_ProjectPermissionFactory_BAL.GetPermissionsInstance() :
                     SATProcessCore.BusinessLayer.Permissions.CLS_ProjectPermissionFactory_BAL.GetPermissionsInstance(SATProcessCore.BusinessLayer.Permissions.CLS_ProjectPermissionFactory_BAL.eSourceData.MINETRASATPROCESSDB);
-                var connectionString = string.Empty;
+                var connectionValidation = string.Empty;
                 var version = string.Empty;
 
                 var projectPermission = permission.GetByUserInitials(gUsuario.Iniciales, "");
                 ProjectConfig ConfigProject = projectPermission.ProjectConfig;
                 if (IsCentral)
                 {
-                    connectionString = Funciones.VerifyConnection(true, true, true, CONFIG.SystemConnectionString);
+                    connectionValidation = Funciones.VerifyConnection(true, true, true, CONFIG.SystemConnectionString);
                 }
                 else
                 {
-                    connectionString = Funciones.VerifyConnection(ConfigProject.IsCentral,
+                    connectionValidation = Funciones.VerifyConnection(ConfigProject.IsCentral,
                         ConfigProject.Monitored, ConfigProject.HasSatProcess, ConfigProject.CentralConnectionString);
                 }
-                if (!string.IsNullOrWhiteSpace(connectionString))
+                if (!string.IsNullOrWhiteSpace(connectionValidation))
                 {
-                    MessageBox.Show(connectionString, "Información", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(connectionValidation, "Información", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Close();
                     return;
                 }

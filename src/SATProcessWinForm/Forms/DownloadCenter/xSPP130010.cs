@@ -800,11 +800,11 @@ namespace SATProcessWinForm.Forms.DownloadCenter
             DataColumn colChild = SATRequests.Columns["CompanyId"];
             DataColumn colChild1 = SATRequests.Columns["ScheduledDocumentId"];
 
-            DataColumn[] parentColumns1 = new DataColumn[] { colParent1, colParent2 };
-            DataColumn[] parentColumns2 = new DataColumn[] { colChild, colChild1 };
+            DataColumn[] parentColumns = new DataColumn[] { colParent1, colParent2 };
+            DataColumn[] childColumns = new DataColumn[] { colChild, colChild1 };
 
-            DataRelation drelCustomerToOrder = new DataRelation("Solicitudes SAT", parentColumns1, parentColumns2, false);
-            dsDocumentos.Relations.Add(drelCustomerToOrder);
+            DataRelation drelSolicitudesSAT = new DataRelation("Solicitudes SAT", parentColumns, childColumns, false);
+            dsDocumentos.Relations.Add(drelSolicitudesSAT);
             return dsDocumentos;
         }
         #endregion

@@ -201,13 +201,13 @@ namespace SATProcessWinForm.Forms.SATWSProcess
 
         public string VerifyDates(DateTime StartDate, DateTime EndDate)
         {
-            DateTime FechaInicio2016 = new DateTime(2017, 1, 1);
+            DateTime FechaInicio2017 = new DateTime(2017, 1, 1);
 
             if (StartDate.Date > EndDate.Date)
             {
                 return "La fecha inicial no puede ser mayor a la fecha final";
             }
-            if (StartDate.Date < FechaInicio2016)
+            if (StartDate.Date < FechaInicio2017)
             {
                 return "La fecha del repaso no debe ser menor al 2017";
             }

@@ -62,9 +62,9 @@ namespace SATProcessWinForm.Forms.SATWSProcess
                 CLS_SolicitudUsuario_BAL Ru = new CLS_SolicitudUsuario_BAL(string.Empty);
                 if (ProjectID != 0) CLS_Solicitud_BAL.getConneccion(ProjectID);
 
-                DateTime initialDateFilter = DateToFilter, finalDateFilter, dateNow = DateToFilter;
-                dateNow = dateNow.AddDays(1);
-                finalDateFilter = dateNow.AddSeconds(-1);
+                DateTime initialDateFilter = DateToFilter, finalDateFilter, nextDay = DateToFilter;
+                nextDay = nextDay.AddDays(1);
+                finalDateFilter = nextDay.AddSeconds(-1);
 
                 return Ru.GetUserRequestByDates(initialDateFilter, finalDateFilter);
             }
