@@ -64,6 +64,11 @@ namespace SATProcess.Tests
                         Thread thread = new Thread(() =>
                         {
                             mainForm = new SATProcessWinForm.MainForm();
+                            // Mono has one hover timer for all threads, started when the pointer enters a window: a
+                            // window that a screen opens on a thread of its own (Cuadre diario) took it from the main
+                            // thread's timers while that thread read them. The pointer waits in a corner, outside the
+                            // windows that are not maximized.
+                            Cursor.Position = new System.Drawing.Point(Screen.PrimaryScreen.Bounds.Right - 1, Screen.PrimaryScreen.Bounds.Bottom - 1);
                             mainForm.Shown += (s, e) => ready.Set();
                             Application.Run(mainForm);
                         }) { IsBackground = true };
