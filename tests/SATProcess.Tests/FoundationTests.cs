@@ -1,6 +1,7 @@
 using NASA.PROCNASA.BackgroundTask;
 using SATProcessCore.BusinessLayer.Permissions;
 using SATProcessCore.DataLayer.Permissions;
+using SATProcessCore.EntityObjects.Permissions;
 using SATProcessCore.Global;
 using System.Linq;
 using System.Threading;
@@ -27,6 +28,18 @@ namespace SATProcess.Tests
             Assert.Equal(new[] { "Acme" }, permissions.GetByUserInitials("TST").Projects.Select(p => p.Name));
             Assert.Equal(new[] { 1 }, permissions.GetTableProjects("TST", "").Rows.Cast<System.Data.DataRow>().Select(r => (int)r["PROJECTID"]));
             Assert.Empty(permissions.GetByUserInitials("NADIE", "").Projects);
+        }
+
+        [Fact]
+        public void A_save_of_permissions_that_fails_keeps_those_held()
+        {
+            TestDb.AddProject(1, "Acme", "TST");
+            IPermissions permissions = CLS_ProjectPermissionFactory_BAL.GetPermissionsInstance();
+            ProjectPermission held = permissions.GetByUserInitials("TST");
+            held.Projects.Insert(0, new Project { Id = 2 });
+
+            Assert.ThrowsAny<System.Exception>(() => permissions.Save(held));
+            Assert.Equal(new[] { "Acme" }, permissions.GetByUserInitials("TST").Projects.Select(p => p.Name));
         }
 
         [Fact]

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Transactions;
 using System.Xml.Linq;
 
 namespace SATProcessCore.BusinessLayer.Permissions
@@ -118,22 +119,26 @@ namespace SATProcessCore.BusinessLayer.Permissions
         {
             try
             {
-                SqlHelper.ExecuteNonQuery(ConnectionString, @"DELETE FROM ""ProjectPermissions"" WHERE ""UserInitials"" = @user",
-                    SqlHelper.Parameter("user", projectPermission.UserInitials));
-
-                foreach (Project project in projectPermission.Projects)
+                using (TransactionScope transaction = new TransactionScope())
                 {
-                    SqlHelper.ExecuteNonQuery(ConnectionString,
-                        @"INSERT INTO ""Projects"" (""Id"", ""Name"", ""Key"", ""EbookConnectionString"", ""fiel"", ""ciec"", ""path"")
-                          VALUES (@id, @name, @key, @cs, @fiel, @ciec, @path)
-                          ON CONFLICT (""Id"") DO UPDATE SET ""Name"" = @name, ""Key"" = @key,
-                              ""EbookConnectionString"" = COALESCE(@cs, ""Projects"".""EbookConnectionString""),
-                              ""fiel"" = @fiel, ""ciec"" = @ciec, ""path"" = @path;
-                          INSERT INTO ""ProjectPermissions"" (""UserInitials"", ""ProjectId"") VALUES (@user, @id)",
-                        SqlHelper.Parameter("id", project.Id), SqlHelper.Parameter("name", project.Name), SqlHelper.Parameter("key", project.Key),
-                        SqlHelper.Parameter("cs", project.EbookConnectionString), SqlHelper.Parameter("fiel", project.fiel),
-                        SqlHelper.Parameter("ciec", project.ciec), SqlHelper.Parameter("path", project.path),
+                    SqlHelper.ExecuteNonQuery(ConnectionString, @"DELETE FROM ""ProjectPermissions"" WHERE ""UserInitials"" = @user",
                         SqlHelper.Parameter("user", projectPermission.UserInitials));
+
+                    foreach (Project project in projectPermission.Projects)
+                    {
+                        SqlHelper.ExecuteNonQuery(ConnectionString,
+                            @"INSERT INTO ""Projects"" (""Id"", ""Name"", ""Key"", ""EbookConnectionString"", ""fiel"", ""ciec"", ""path"")
+                              VALUES (@id, @name, @key, @cs, @fiel, @ciec, @path)
+                              ON CONFLICT (""Id"") DO UPDATE SET ""Name"" = @name, ""Key"" = @key,
+                                  ""EbookConnectionString"" = COALESCE(@cs, ""Projects"".""EbookConnectionString""),
+                                  ""fiel"" = @fiel, ""ciec"" = @ciec, ""path"" = @path;
+                              INSERT INTO ""ProjectPermissions"" (""UserInitials"", ""ProjectId"") VALUES (@user, @id)",
+                            SqlHelper.Parameter("id", project.Id), SqlHelper.Parameter("name", project.Name), SqlHelper.Parameter("key", project.Key),
+                            SqlHelper.Parameter("cs", project.EbookConnectionString), SqlHelper.Parameter("fiel", project.fiel),
+                            SqlHelper.Parameter("ciec", project.ciec), SqlHelper.Parameter("path", project.path),
+                            SqlHelper.Parameter("user", projectPermission.UserInitials));
+                    }
+                    transaction.Complete();
                 }
 
                 SavePermissionsFile(projectPermission);
