@@ -835,14 +835,14 @@ namespace SATProcessWinForm.Forms.DownloadCenter
 
                 SchedulingDocumentInfo.ProcessAs = eProcessAs.Online;
 
-                CLS_DownloadCenterTemplateFields_Info oDownloadCenterTemplateFields_Info = ctrl_DownloadCenterTemplateFields1.GetDownloadCenterTemplateFields(DocumentTypeInfo.DocumentKey);
+                CLS_DownloadCenterTemplateFields_Info oDownloadCenterTemplateFields_Info = (CLS_DownloadCenterTemplateFields_Info)Invoke(new Func<CLS_DownloadCenterTemplateFields_Info>(() => ctrl_DownloadCenterTemplateFields1.GetDownloadCenterTemplateFields(DocumentTypeInfo.DocumentKey)));
 
                 DateTime FechaInicial = oDownloadCenterTemplateFields_Info.FechaInicial;
                 DateTime FechaFinal = oDownloadCenterTemplateFields_Info.FechaFinal;
                 StringComparison comparison = StringComparison.OrdinalIgnoreCase;
                 bool isMetadata = DocumentTypeInfo.DocumentKey.Equals("CD_METADATOS", comparison);
 
-                if (isMetadata && autoFilledCheckEdit.Checked && Convert.ToInt32(oDownloadCenterTemplateFields_Info.CriterioDescarga) == (int)eDownloadBy.RangoFechas)
+                if (isMetadata && (bool)Invoke(new Func<bool>(() => autoFilledCheckEdit.Checked)) && Convert.ToInt32(oDownloadCenterTemplateFields_Info.CriterioDescarga) == (int)eDownloadBy.RangoFechas)
                 {
                     if ((FechaFinal.AddSeconds(1) - FechaInicial).Days == DateTime.DaysInMonth(FechaInicial.Year, FechaInicial.Month) &&
                         FechaFinal < ActualDate.Date.AddDays(1).AddSeconds(-1))
@@ -865,8 +865,8 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                     if (ClosedMonths != null && ClosedMonths.Any())
                     {
                         CallBack.FireEvent(new CLS_BackgroundResponseInfo() { StepCustom = "HIDE_LOADING" });
-                        if (MessageBox.Show(   "Una o varias empresas tienen cerrado el mes con respecto al rango seleccionado, ¿Desea reabrir los meses solo para los proyectos que tienen cerrado el mes?",
-                                                "información", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+                        if ((DialogResult)Invoke(new Func<DialogResult>(() => MessageBox.Show(this, "Una o varias empresas tienen cerrado el mes con respecto al rango seleccionado, ¿Desea reabrir los meses solo para los proyectos que tienen cerrado el mes?",
+                                                "información", MessageBoxButtons.YesNo, MessageBoxIcon.Information))) == DialogResult.Yes)
                         {
                             CallBack.FireEvent(new CLS_BackgroundResponseInfo() { StepCustom = "SHOW_LOADING", MssgGral = "Espere un momento", MssgDet = "Abriendo los meses cerrados del rango solicitado..." });
                             foreach (var ItemMonth in ClosedMonths)
@@ -888,7 +888,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
 
                     if (projectSolicitud == null || !projectSolicitud.Any())
                     {
-                        MessageBox.Show("Lo sentimos no se pudo generar la solicitud de descarga debido a que el rango de fechas solicitado no es válido o no cuenta con meses abiertos.", "información", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        Invoke(new Func<DialogResult>(() => MessageBox.Show(this, "Lo sentimos no se pudo generar la solicitud de descarga debido a que el rango de fechas solicitado no es válido o no cuenta con meses abiertos.", "información", MessageBoxButtons.OK, MessageBoxIcon.Warning)));
                         return;
                     }
 
@@ -939,7 +939,7 @@ namespace SATProcessWinForm.Forms.DownloadCenter
                 {
                     messagesBuilder.AppendLine("¿Desea continuar?");
 
-                    if (MessageBox.Show(messagesBuilder.ToString(), "Advertencia.", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                    if ((DialogResult)Invoke(new Func<DialogResult>(() => MessageBox.Show(this, messagesBuilder.ToString(), "Advertencia.", MessageBoxButtons.YesNo, MessageBoxIcon.Question))) == DialogResult.No)
                         return;
                 }
 
